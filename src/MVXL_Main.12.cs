@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using MeterView_XL.FenneRen;
 using Microsoft.Win32;
 using UsbLibrary;
 

@@ -1,13 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using App5mA;
 using UsbLibrary;
 using MeterView_XL;
-using Utilities;
-using IDEUtil;
-using ProDeviceClasses;
-using ClickOnceVersionCK;
 
 namespace MeterView_XL
 {
@@ -59,7 +54,7 @@ namespace MeterView_XL
 
                 //Input and Scale
                 //      1a. Input wires
-                ScrnSup.CF_PulseInType = cbo_selects((byte[])ScrnSup.InputPulse, ScrnSup.InputMap, cboInputType, ScrnSup.CF_PulseInType);
+                ScrnSup.CF_PulseInType = cbo_selects(ScrnSup.InputPulse, ScrnSup.InputMap, cboInputType, ScrnSup.CF_PulseInType);
                 // Only model 133 lets the input type be chosen and keeps the result. The other
                 // modes pin it to the first mA entry and lock the combo.
                 cboInputType.Enabled = true;
@@ -67,8 +62,8 @@ namespace MeterView_XL
                 //Display
                 //      2a. Set display menu
                 lblRateDisp.Text = "rate";
-                ScrnSup.CF_TopDispSelect = cbo_selects((byte[])ScrnSup.TopPulseDispRate, ScrnSup.TopDispMap, cboUpperDisp, ScrnSup.CF_TopDispSelect);
-                ScrnSup.CF_BottomDispSelect = cbo_selects((byte[])ScrnSup.BotPulseDispRate, ScrnSup.BotDispMap, cboLowerDisp, ScrnSup.CF_BottomDispSelect);
+                ScrnSup.CF_TopDispSelect = cbo_selects(ScrnSup.TopPulseDispRate, ScrnSup.TopDispMap, cboUpperDisp, ScrnSup.CF_TopDispSelect);
+                ScrnSup.CF_BottomDispSelect = cbo_selects(ScrnSup.BotPulseDispRate, ScrnSup.BotDispMap, cboLowerDisp, ScrnSup.CF_BottomDispSelect);
 
                 // The list is cleared first because AddRange appends, so each call would otherwise
                 // stack another copy. Model 133 uses BL133 and every other mode uses BL124.
@@ -77,7 +72,7 @@ namespace MeterView_XL
 
                 //Output
                 //      3a. mA
-                ScrnSup.CF_DacMode = cbo_selects((byte[])ScrnSup.maOutPulse, ScrnSup.maOutMap, cbomAOutSource, ScrnSup.CF_DacMode);
+                ScrnSup.CF_DacMode = cbo_selects(ScrnSup.maOutPulse, ScrnSup.maOutMap, cbomAOutSource, ScrnSup.CF_DacMode);
                 //Check for enable/disbale 4-20mA field to set source
                 if (ScrnSup.CF_DacMode < 3)
                 {
@@ -94,36 +89,36 @@ namespace MeterView_XL
                 }
 
                 //      3b. Bargraph
-                ScrnSup.CF_BargraphMode = cbo_selects((byte[])ScrnSup.BGPulse, ScrnSup.BGMap, cboBGSource, ScrnSup.CF_BargraphMode);
+                ScrnSup.CF_BargraphMode = cbo_selects(ScrnSup.BGPulse, ScrnSup.BGMap, cboBGSource, ScrnSup.CF_BargraphMode);
     
                 //Scaling
                 //       4a. change PV1UnitsType
                 ScrnSup.CF_PV1UnitsType = 5;
                 // The stored family is overwritten with 5 just above. In model 133 this combo
                 // therefore always starts from family 5, whatever was saved before.
-                ScrnSup.CF_PV1UnitsType = cbo_selects((byte[])ScrnSup.UnitsFamilyTotal, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
+                ScrnSup.CF_PV1UnitsType = cbo_selects(ScrnSup.UnitsFamilyTotal, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
 
                 //  4b. PV1ScaleUnits
                 ScrnSup.CF_PV1ScaleUnits = cbo_units_select(ScrnSup.CF_PV1UnitsType, ScrnSup.ScaleUnitsMap, cboScaleUnits, ScrnSup.CF_PV1ScaleUnits);
     
                 //  4c. PV1DispUnits
-                ScrnSup.CF_PV1DispUnits = cbo_selects((byte[])ScrnSup.VolumeUnits, ScrnSup.DispUnitsMap,cboDispRateUnits,ScrnSup.CF_PV1DispUnits);
+                ScrnSup.CF_PV1DispUnits = cbo_selects(ScrnSup.VolumeUnits, ScrnSup.DispUnitsMap,cboDispRateUnits,ScrnSup.CF_PV1DispUnits);
     
                 //  4d. KFactUnit
-                cbo_selects((byte[])ScrnSup.VolumeUnits,ScrnSup.KFactUnitsMap,cboKFactUnit,ScrnSup.CF_PV1ScaleUnits);
+                cbo_selects(ScrnSup.VolumeUnits,ScrnSup.KFactUnitsMap,cboKFactUnit,ScrnSup.CF_PV1ScaleUnits);
     
                 //  4e. DispTotalUnits
-                cbo_selects((byte[])ScrnSup.VolumeUnits,ScrnSup.TotalUnitsMap,cboDispTotalUnits,(byte)(ScrnSup.CF_TotalDispUnits&0x3F));
+                cbo_selects(ScrnSup.VolumeUnits,ScrnSup.TotalUnitsMap,cboDispTotalUnits,(byte)(ScrnSup.CF_TotalDispUnits&0x3F));
                 
                 //  4f. DispGTotalUnits
-                cbo_selects((byte[])ScrnSup.VolumeUnits,ScrnSup.GTotalUnitsMap,cboDispGTotalUnits,(byte)(ScrnSup.CF_GTotalDispUnits&0x3F));
+                cbo_selects(ScrnSup.VolumeUnits,ScrnSup.GTotalUnitsMap,cboDispGTotalUnits,(byte)(ScrnSup.CF_GTotalDispUnits&0x3F));
 
                 //  4g. ScaleFunction
-                ScrnSup.CF_PV2Function = cbo_selects((byte[])ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
-                ScrnSup.CF_PV1Function = cbo_selects((byte[])ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
+                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
+                ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
       
                 //  4h. Total X
-                i = cbo_selects((byte[])ScrnSup.TotalX,ScrnSup.TotalXMap,cboTotalX,(byte)(ScrnSup.CF_TotalDispUnits & 0xC0));
+                i = cbo_selects(ScrnSup.TotalX,ScrnSup.TotalXMap,cboTotalX,(byte)(ScrnSup.CF_TotalDispUnits & 0xC0));
                 // LabelX is indexed by the combo's SelectedIndex, so cbo_selects must leave an
                 // item selected. An index of -1 throws IndexOutOfRangeException.
                 ScrnSup.TotalLabelX = ScrnSup.LabelX[cboTotalX.SelectedIndex];
@@ -134,7 +129,7 @@ namespace MeterView_XL
                 ScrnSup.CF_TotalDispUnits = (byte)((ScrnSup.CF_TotalDispUnits & 0x3F) | i);
 
                 //  4i. GTotal X
-                i = cbo_selects((byte[])ScrnSup.TotalX,ScrnSup.GTotalXMap,cboGTotalX,(byte)(ScrnSup.CF_GTotalDispUnits & 0xC0));
+                i = cbo_selects(ScrnSup.TotalX,ScrnSup.GTotalXMap,cboGTotalX,(byte)(ScrnSup.CF_GTotalDispUnits & 0xC0));
                 ScrnSup.GTotalLabelX = ScrnSup.LabelX[cboGTotalX.SelectedIndex];
                 // The grand total byte uses the same layout, with units in 0x3F and multiplier in
                 // 0xC0. Only the multiplier bits are replaced.
@@ -142,10 +137,10 @@ namespace MeterView_XL
 
                 //      User F-keys
 
-                ScrnSup.CF_UserF1 = cbo_selects((byte[])ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
-                ScrnSup.CF_UserF2 = cbo_selects((byte[])ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
-                ScrnSup.CF_UserF3 = cbo_selects((byte[])ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
-                ScrnSup.CF_UserDI = cbo_selects((byte[])ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
+                ScrnSup.CF_UserF1 = cbo_selects(ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
+                ScrnSup.CF_UserF2 = cbo_selects(ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
+                ScrnSup.CF_UserF3 = cbo_selects(ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
+                ScrnSup.CF_UserDI = cbo_selects(ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
 
                 //      Assign the proper function to OC2 for pulse mode
                 for(j=0; j<ScrnSup.POutTypePulse.Length; j++)
@@ -254,7 +249,7 @@ namespace MeterView_XL
                 panScale3.Enabled = true; //Enable scale panel
     
                 //Select Input source
-                cbo_selects((byte[])ScrnSup.InputmA, ScrnSup.InputMap, cboInputType, 0);
+                cbo_selects(ScrnSup.InputmA, ScrnSup.InputMap, cboInputType, 0);
                 // The input type is pinned to index 0 and locked. The selection is not written
                 // back to the stored setup.
                 cboInputType.Enabled = false;
@@ -264,15 +259,15 @@ namespace MeterView_XL
                 picGTTOD.Visible = false;
                 
                 lblRateDisp.Text = "rate";
-                ScrnSup.CF_TopDispSelect = cbo_selects((byte[])ScrnSup.TopDispRate, ScrnSup.TopDispMap, cboUpperDisp, ScrnSup.CF_TopDispSelect);
-                ScrnSup.CF_BottomDispSelect = cbo_selects((byte[])ScrnSup.BotDispRate, ScrnSup.BotDispMap, cboLowerDisp, ScrnSup.CF_BottomDispSelect);
+                ScrnSup.CF_TopDispSelect = cbo_selects(ScrnSup.TopDispRate, ScrnSup.TopDispMap, cboUpperDisp, ScrnSup.CF_TopDispSelect);
+                ScrnSup.CF_BottomDispSelect = cbo_selects(ScrnSup.BotDispRate, ScrnSup.BotDispMap, cboLowerDisp, ScrnSup.CF_BottomDispSelect);
 
                 cboBackLight.Items.Clear();
                 cboBackLight.Items.AddRange((object[])ScrnSup.BL124);
 
                 //Set Outputs
                 //       3a. mA
-                ScrnSup.CF_DacMode = cbo_selects((byte[])ScrnSup.maOutTotal, ScrnSup.maOutMap, cbomAOutSource, ScrnSup.CF_DacMode);
+                ScrnSup.CF_DacMode = cbo_selects(ScrnSup.maOutTotal, ScrnSup.maOutMap, cbomAOutSource, ScrnSup.CF_DacMode);
                 //Check for enable/disbale 4-20mA field to set source
                 if (ScrnSup.CF_DacMode < 3)
                 {
@@ -286,11 +281,11 @@ namespace MeterView_XL
                 }
 
                 //     3b. Bargraph
-                ScrnSup.CF_BargraphMode = cbo_selects((byte[])ScrnSup.BGTotal, ScrnSup.BGMap, cboBGSource, ScrnSup.CF_BargraphMode);
+                ScrnSup.CF_BargraphMode = cbo_selects(ScrnSup.BGTotal, ScrnSup.BGMap, cboBGSource, ScrnSup.CF_BargraphMode);
     
                 // Scaling Panel
                 //       4a. Clean switch to Units Family
-                j = cbo_selects((byte[])ScrnSup.UnitsFamilyTotal, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
+                j = cbo_selects(ScrnSup.UnitsFamilyTotal, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
 
                 //       4b. PV1ScaleUnits
                 ScrnSup.CF_PV1UnitsType = 5;
@@ -302,30 +297,30 @@ namespace MeterView_XL
                 ScrnSup.CF_PV1ScaleUnits = cbo_units_select(ScrnSup.CF_PV1UnitsType, ScrnSup.ScaleUnitsMap,cboScaleUnits,ScrnSup.CF_PV1ScaleUnits);
                          
                 //       4e. DispTotalUnits
-                cbo_selects((byte[])ScrnSup.VolumeUnits,ScrnSup.TotalUnitsMap,cboDispTotalUnits,(byte)(ScrnSup.CF_TotalDispUnits & 0x3F));
+                cbo_selects(ScrnSup.VolumeUnits,ScrnSup.TotalUnitsMap,cboDispTotalUnits,(byte)(ScrnSup.CF_TotalDispUnits & 0x3F));
                 
                 //       4f. DispGTotalUnits
-                cbo_selects((byte[])ScrnSup.VolumeUnits,ScrnSup.GTotalUnitsMap,cboDispGTotalUnits,(byte)(ScrnSup.CF_GTotalDispUnits & 0x3F));
+                cbo_selects(ScrnSup.VolumeUnits,ScrnSup.GTotalUnitsMap,cboDispGTotalUnits,(byte)(ScrnSup.CF_GTotalDispUnits & 0x3F));
 
                 //       4g. ScaleFunction
-                ScrnSup.CF_PV2Function = cbo_selects((byte[])ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
-                ScrnSup.CF_PV1Function = cbo_selects((byte[])ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
+                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
+                ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
     
                 //       4h. Total X
-                i = cbo_selects((byte[])ScrnSup.TotalX, ScrnSup.TotalXMap, cboTotalX, (byte)(ScrnSup.CF_TotalDispUnits & 0xC0));
+                i = cbo_selects(ScrnSup.TotalX, ScrnSup.TotalXMap, cboTotalX, (byte)(ScrnSup.CF_TotalDispUnits & 0xC0));
                 ScrnSup.TotalLabelX = ScrnSup.LabelX[cboTotalX.SelectedIndex];
                 ScrnSup.CF_TotalDispUnits = (byte)((ScrnSup.CF_TotalDispUnits & 0x3F) | i);
 
                 //    4i. GTotal X
-                i = cbo_selects((byte[])ScrnSup.TotalX,ScrnSup.GTotalXMap,cboGTotalX,(byte)(ScrnSup.CF_GTotalDispUnits & 0xC0));
+                i = cbo_selects(ScrnSup.TotalX,ScrnSup.GTotalXMap,cboGTotalX,(byte)(ScrnSup.CF_GTotalDispUnits & 0xC0));
                 ScrnSup.GTotalLabelX = ScrnSup.LabelX[cboGTotalX.SelectedIndex];
                 ScrnSup.CF_GTotalDispUnits = (byte)((ScrnSup.CF_GTotalDispUnits & 0x3F) | i);
 
                 //      User F-keys
-                ScrnSup.CF_UserF1 = cbo_selects((byte[])ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
-                ScrnSup.CF_UserF2 = cbo_selects((byte[])ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
-                ScrnSup.CF_UserF3 = cbo_selects((byte[])ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
-                ScrnSup.CF_UserDI = cbo_selects((byte[])ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
+                ScrnSup.CF_UserF1 = cbo_selects(ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
+                ScrnSup.CF_UserF2 = cbo_selects(ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
+                ScrnSup.CF_UserF3 = cbo_selects(ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
+                ScrnSup.CF_UserDI = cbo_selects(ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
 
                 //      Assign the proper function to OC2 for pulse mode
                 for(j=0; j<ScrnSup.POutTypeRate.Length; j++)
@@ -377,7 +372,7 @@ namespace MeterView_XL
                 panScale3.Enabled = true;               // Uses new algorithm and structure for scaling
     
                 //Select Input source
-                cbo_selects((byte[])ScrnSup.InputmA, ScrnSup.InputMap, cboInputType, 0);
+                cbo_selects(ScrnSup.InputmA, ScrnSup.InputMap, cboInputType, 0);
                 cboInputType.Enabled = false;
     
                 //Disable display of time PV
@@ -387,15 +382,15 @@ namespace MeterView_XL
                 // The label reads "PV" for a single process value, "PV1" in dual scale, and "rate"
                 // in the pulse and total modes.
                 lblRateDisp.Text = "PV";
-                ScrnSup.CF_TopDispSelect = cbo_selects((byte[])ScrnSup.TopDispOnePV, ScrnSup.TopDispMap, cboUpperDisp, ScrnSup.CF_TopDispSelect);
-                ScrnSup.CF_BottomDispSelect = cbo_selects((byte[])ScrnSup.BotDispOnePV, ScrnSup.BotDispMap, cboLowerDisp, ScrnSup.CF_BottomDispSelect);
+                ScrnSup.CF_TopDispSelect = cbo_selects(ScrnSup.TopDispOnePV, ScrnSup.TopDispMap, cboUpperDisp, ScrnSup.CF_TopDispSelect);
+                ScrnSup.CF_BottomDispSelect = cbo_selects(ScrnSup.BotDispOnePV, ScrnSup.BotDispMap, cboLowerDisp, ScrnSup.CF_BottomDispSelect);
 
                 cboBackLight.Items.Clear();
                 cboBackLight.Items.AddRange((object[])ScrnSup.BL124);
 
                 //Outputs
                 //      3a. mA
-                ScrnSup.CF_DacMode = cbo_selects((byte[])ScrnSup.maOutPV1, ScrnSup.maOutMap, cbomAOutSource, ScrnSup.CF_DacMode);
+                ScrnSup.CF_DacMode = cbo_selects(ScrnSup.maOutPV1, ScrnSup.maOutMap, cbomAOutSource, ScrnSup.CF_DacMode);
                 //Check for enable/disbale 4-20mA field to set source
                 if (ScrnSup.CF_DacMode < 3)
                 {
@@ -409,12 +404,12 @@ namespace MeterView_XL
                 }
 
                 //      3b. Bargraph
-                ScrnSup.CF_BargraphMode = cbo_selects((byte[])ScrnSup.BGPV1, ScrnSup.BGMap, cboBGSource, ScrnSup.CF_BargraphMode);
+                ScrnSup.CF_BargraphMode = cbo_selects(ScrnSup.BGPV1, ScrnSup.BGMap, cboBGSource, ScrnSup.CF_BargraphMode);
     
                 if (!UseFtInMeter)
                 {   //No foot-inch in device firmware, so use standard
                     //Scaling tab
-                    ScrnSup.CF_PV1UnitsType = cbo_selects((byte[])ScrnSup.UnitsFamilyPV, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
+                    ScrnSup.CF_PV1UnitsType = cbo_selects(ScrnSup.UnitsFamilyPV, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
                     ScrnSup.CF_PV1DispUnits = cbo_units_select(ScrnSup.CF_PV1UnitsType, ScrnSup.DispUnitsMap, cboDispRateUnits, ScrnSup.CF_PV1DispUnits);
                     ScrnSup.CF_PV1ScaleUnits = cbo_units_select(ScrnSup.CF_PV1UnitsType, ScrnSup.ScaleUnitsMap, cboScaleUnits, ScrnSup.CF_PV1ScaleUnits);
                 }
@@ -422,24 +417,24 @@ namespace MeterView_XL
                 {   //Model supports foot-inch format, use that family
                     // The family list shows the foot-inch choices, but the selection is discarded
                     // and the family is forced to UF_ftin below.
-                    cbo_selects((byte[])ScrnSup.UnitsFamilyFtIn, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
+                    cbo_selects(ScrnSup.UnitsFamilyFtIn, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
                     ScrnSup.CF_PV1UnitsType = (byte)MeterV2.eUF.UF_ftin;
                     ScrnSup.CF_PV1DispUnits = (byte)MeterV2.eUnits.ftin;
                     // In foot-inch mode cboDispRateUnits lists fraction choices, and its result
                     // goes to CF_FtInFractionSel. The display units stay fixed at ftin.
-                    ScrnSup.CF_FtInFractionSel = cbo_selects((byte[])ScrnSup.FtInFracSel, ScrnSup.DispUnitsMap, cboDispRateUnits, ScrnSup.CF_FtInFractionSel);
-                    ScrnSup.CF_PV1ScaleUnits = cbo_selects((byte[])ScrnSup.HeightFtInOnly, ScrnSup.ScaleUnitsMap, cboScaleUnits, ScrnSup.CF_PV1ScaleUnits);
+                    ScrnSup.CF_FtInFractionSel = cbo_selects(ScrnSup.FtInFracSel, ScrnSup.DispUnitsMap, cboDispRateUnits, ScrnSup.CF_FtInFractionSel);
+                    ScrnSup.CF_PV1ScaleUnits = cbo_selects(ScrnSup.HeightFtInOnly, ScrnSup.ScaleUnitsMap, cboScaleUnits, ScrnSup.CF_PV1ScaleUnits);
                 };
 
                 //Function assignments
-                ScrnSup.CF_PV2Function = cbo_selects((byte[])ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
-                ScrnSup.CF_PV1Function = cbo_selects((byte[])ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
+                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
+                ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
     
                 //Keypad changes
-                ScrnSup.CF_UserF1 = cbo_selects((byte[])ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
-                ScrnSup.CF_UserF2 = cbo_selects((byte[])ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
-                ScrnSup.CF_UserF3 = cbo_selects((byte[])ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
-                ScrnSup.CF_UserDI = cbo_selects((byte[])ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
+                ScrnSup.CF_UserF1 = cbo_selects(ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
+                ScrnSup.CF_UserF2 = cbo_selects(ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
+                ScrnSup.CF_UserF3 = cbo_selects(ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
+                ScrnSup.CF_UserDI = cbo_selects(ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
 
                 //Set pulse out
                 for(j=0; j<ScrnSup.POutTypePV.Length; j++)
@@ -500,7 +495,7 @@ namespace MeterView_XL
                 panScale3.Enabled = true;               // Uses new algorithm and structure for scaling
     
                 //Select Input source
-                cbo_selects((byte[])ScrnSup.InputmA, ScrnSup.InputMap, cboInputType, 0);
+                cbo_selects(ScrnSup.InputmA, ScrnSup.InputMap, cboInputType, 0);
                 cboInputType.Enabled = false;
     
                 //Disable display of time PV
@@ -508,15 +503,15 @@ namespace MeterView_XL
                 picGTTOD.Visible = false;
                 
                 lblRateDisp.Text = "PV1";
-                ScrnSup.CF_TopDispSelect = cbo_selects((byte[])ScrnSup.TopDispTwoPV, ScrnSup.TopDispMap, cboUpperDisp, ScrnSup.CF_TopDispSelect);
-                ScrnSup.CF_BottomDispSelect = cbo_selects((byte[])ScrnSup.BotDispTwoPV, ScrnSup.BotDispMap, cboLowerDisp, ScrnSup.CF_BottomDispSelect);
+                ScrnSup.CF_TopDispSelect = cbo_selects(ScrnSup.TopDispTwoPV, ScrnSup.TopDispMap, cboUpperDisp, ScrnSup.CF_TopDispSelect);
+                ScrnSup.CF_BottomDispSelect = cbo_selects(ScrnSup.BotDispTwoPV, ScrnSup.BotDispMap, cboLowerDisp, ScrnSup.CF_BottomDispSelect);
 
                 cboBackLight.Items.Clear();
                 cboBackLight.Items.AddRange((object[])ScrnSup.BL124);
 
                 //Outputs
                 //      3a. mA
-                ScrnSup.CF_DacMode = cbo_selects((byte[])ScrnSup.maOutDual, ScrnSup.maOutMap, cbomAOutSource, ScrnSup.CF_DacMode);
+                ScrnSup.CF_DacMode = cbo_selects(ScrnSup.maOutDual, ScrnSup.maOutMap, cbomAOutSource, ScrnSup.CF_DacMode);
                 //Check for enable/disbale 4-20mA field to set source
                 if (ScrnSup.CF_DacMode < 3)
                 {
@@ -530,12 +525,12 @@ namespace MeterView_XL
                 }
     
                 //      3b. Bargraph
-                ScrnSup.CF_BargraphMode = cbo_selects((byte[])ScrnSup.BGPV2, ScrnSup.BGMap, cboBGSource, ScrnSup.CF_BargraphMode);
+                ScrnSup.CF_BargraphMode = cbo_selects(ScrnSup.BGPV2, ScrnSup.BGMap, cboBGSource, ScrnSup.CF_BargraphMode);
                 
                 // Scaling Panel
                 if (!UseFtInMeter)
                 {   //No foot-inch in device firmware, so use standard
-                    ScrnSup.CF_PV1UnitsType = cbo_selects((byte[])ScrnSup.UnitsFamilyPV, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
+                    ScrnSup.CF_PV1UnitsType = cbo_selects(ScrnSup.UnitsFamilyPV, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
                     ScrnSup.CF_PV1DispUnits = cbo_units_select(ScrnSup.CF_PV1UnitsType, ScrnSup.DispUnitsMap, cboDispRateUnits, ScrnSup.CF_PV1DispUnits);
                     ScrnSup.CF_PV1ScaleUnits = cbo_units_select(ScrnSup.CF_PV1UnitsType, ScrnSup.ScaleUnitsMap, cboScaleUnits, ScrnSup.CF_PV1ScaleUnits);
                 }
@@ -543,28 +538,28 @@ namespace MeterView_XL
                 {   //Model supports foot-inch format, use that family
                     // The foot-inch handling matches the single scale branch: the family selection
                     // is discarded and the family is forced to UF_ftin.
-                    cbo_selects((byte[])ScrnSup.UnitsFamilyFtIn, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
+                    cbo_selects(ScrnSup.UnitsFamilyFtIn, ScrnSup.UFMap, cboUnitsFamily, ScrnSup.CF_PV1UnitsType);
                     ScrnSup.CF_PV1UnitsType = (byte)MeterV2.eUF.UF_ftin;
                     ScrnSup.CF_PV1DispUnits = (byte)MeterV2.eUnits.ftin;
                     // Here too, the combo result sets the fraction choice, not the display units.
-                    ScrnSup.CF_FtInFractionSel = cbo_selects((byte[])ScrnSup.FtInFracSel, ScrnSup.DispUnitsMap, cboDispRateUnits, ScrnSup.CF_FtInFractionSel);
-                    ScrnSup.CF_PV1ScaleUnits = cbo_selects((byte[])ScrnSup.HeightFtInOnly, ScrnSup.ScaleUnitsMap, cboScaleUnits, ScrnSup.CF_PV1ScaleUnits);
+                    ScrnSup.CF_FtInFractionSel = cbo_selects(ScrnSup.FtInFracSel, ScrnSup.DispUnitsMap, cboDispRateUnits, ScrnSup.CF_FtInFractionSel);
+                    ScrnSup.CF_PV1ScaleUnits = cbo_selects(ScrnSup.HeightFtInOnly, ScrnSup.ScaleUnitsMap, cboScaleUnits, ScrnSup.CF_PV1ScaleUnits);
                 };
 
                 //Make sure PV2 has the same family as PV1 and set display and scale
-                ScrnSup.CF_PV2UnitsType = cbo_selects((byte[])ScrnSup.UnitsFamilyPV, ScrnSup.UFMap2, cboPV2UnitsFamily, ScrnSup.CF_PV2UnitsType);
+                ScrnSup.CF_PV2UnitsType = cbo_selects(ScrnSup.UnitsFamilyPV, ScrnSup.UFMap2, cboPV2UnitsFamily, ScrnSup.CF_PV2UnitsType);
                 ScrnSup.CF_PV2DispUnits = cbo_units_select(ScrnSup.CF_PV2UnitsType, ScrnSup.DispUnitsMap2, cboDispPV2Units, ScrnSup.CF_PV2DispUnits);
                 ScrnSup.CF_PV2ScaleUnits = cbo_units_select(ScrnSup.CF_PV2UnitsType, ScrnSup.ScaleUnitsMap2, cboPV2ScaleUnits, ScrnSup.CF_PV2ScaleUnits);
 
                 //Set function assignments
-                ScrnSup.CF_PV1Function = cbo_selects((byte[])ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
-                ScrnSup.CF_PV2Function = cbo_selects((byte[])ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
+                ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
+                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
     
                 //Set up user function keys
-                ScrnSup.CF_UserF1 = cbo_selects((byte[])ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
-                ScrnSup.CF_UserF2 = cbo_selects((byte[])ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
-                ScrnSup.CF_UserF3 = cbo_selects((byte[])ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
-                ScrnSup.CF_UserDI = cbo_selects((byte[])ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
+                ScrnSup.CF_UserF1 = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
+                ScrnSup.CF_UserF2 = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
+                ScrnSup.CF_UserF3 = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
+                ScrnSup.CF_UserDI = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
 
                 //Set pulse out
                 for(j=0; j<ScrnSup.POutTypePV.Length; j++)
@@ -619,17 +614,17 @@ namespace MeterView_XL
             }
 
             //Calc and set time bases
-            ScrnSup.CF_PV1DispRateTimeUnits = cbo_selects((byte[])ScrnSup.RateTimeUnits,ScrnSup.DispVolRateMap,cboDispRateTime,ScrnSup.CF_PV1DispRateTimeUnits);
+            ScrnSup.CF_PV1DispRateTimeUnits = cbo_selects(ScrnSup.RateTimeUnits,ScrnSup.DispVolRateMap,cboDispRateTime,ScrnSup.CF_PV1DispRateTimeUnits);
             // This runs after every branch, including when no mode matched. Each time base pair is
             // set before its set_time_base call.
-            ScrnSup.CF_PV1ScaleRateTimeUnits = cbo_selects((byte[])ScrnSup.RateTimeUnits,ScrnSup.ScaleVolRateMap,cboScaleTimeBase,ScrnSup.CF_PV1ScaleRateTimeUnits);
+            ScrnSup.CF_PV1ScaleRateTimeUnits = cbo_selects(ScrnSup.RateTimeUnits,ScrnSup.ScaleVolRateMap,cboScaleTimeBase,ScrnSup.CF_PV1ScaleRateTimeUnits);
             set_time_base(true);
 
             //having set up for the display, set for dual scale PV2
-            ScrnSup.CF_PV2DispRateTimeUnits = cbo_selects((byte[])ScrnSup.RateTimeUnits,ScrnSup.DispVolRateMap2,cboDispPV2Time,ScrnSup.CF_PV2DispRateTimeUnits);
+            ScrnSup.CF_PV2DispRateTimeUnits = cbo_selects(ScrnSup.RateTimeUnits,ScrnSup.DispVolRateMap2,cboDispPV2Time,ScrnSup.CF_PV2DispRateTimeUnits);
             // The PV2 time bases are set in every mode, even when the dual scale panel is
             // disabled.
-            ScrnSup.CF_PV2ScaleRateTimeUnits = cbo_selects((byte[])ScrnSup.RateTimeUnits,ScrnSup.ScaleVolRateMap2,cboPV2ScaleTimeBase,ScrnSup.CF_PV2ScaleRateTimeUnits);
+            ScrnSup.CF_PV2ScaleRateTimeUnits = cbo_selects(ScrnSup.RateTimeUnits,ScrnSup.ScaleVolRateMap2,cboPV2ScaleTimeBase,ScrnSup.CF_PV2ScaleRateTimeUnits);
             set_time_base(false);
 
             set_PV1_panel();

@@ -28,6 +28,8 @@ namespace MeterView_XL
 
         private enum PROC_QUEUE_STATES { PQ_IDLE, PQ_WF_RESPONSE, PQ_DELAY };
 
+        public enum TRY_PW_FUNCTIONS { TPW_IDLE, TPW_FACTDEFS, TPW_LOG, TPW_ERASE_LOG };
+
         # region "Print Functions"
         public void print_config()
         {

@@ -1,7 +1,7 @@
 using WindowsForms = System.Windows.Forms;
 
 namespace MeterView_XL {
-    public class MVXL_Main : WindowsForms.Form {
+    public partial class MVXL_Main : WindowsForms.Form {
         /// <summary>
         /// handle_text_entry returns 0 when the entry is committed. A negative result swallows the
         /// key, and a positive one lets the text box handle it. The name is padded by

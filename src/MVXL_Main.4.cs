@@ -466,7 +466,7 @@ namespace MeterView_XL
 									}
 									// A queued password pre-check resumes the operation that
 									// requested it, whatever lock state was returned.
-									if (PreChkFlag != MAIN_PRECHK_STATE.MPS_NONE)
+									if (PreChkFlag != TRY_PW_FUNCTIONS.TPW_IDLE)
 										finish_PW_check(PreChkFlag);					// Continue operation
 									break;
 

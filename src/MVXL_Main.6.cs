@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using System.Runtime.InteropServices; // for marshalling
 
-using Mv_Params;
-using DeviceAccess;
 
 namespace MeterView_XL
 {

@@ -9,7 +9,6 @@ namespace MeterView_XL
         /// <summary>
         /// Required designer variable.
         /// </summary>
-        private System.ComponentModel.IContainer components;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -26,39 +25,8 @@ namespace MeterView_XL
 
         #region Windows Form Designer generated code
 
-        private System.Windows.Forms.DateTimePicker dtpMeterDate;
 
-        private System.Windows.Forms.Label lblSetTime;
-        private System.Windows.Forms.PictureBox picFactDefs;
-        private System.Windows.Forms.PictureBox picMainEdit;
-        private System.Windows.Forms.PictureBox picSetup;
-        private System.Windows.Forms.PictureBox picReadMeter;
-        private System.Windows.Forms.RadioButton radTotalDisable;
-        private System.Windows.Forms.RadioButton radTotalEnable;
-        private System.Windows.Forms.Panel panDualScale;
-        private System.Windows.Forms.RadioButton radDualScaleDisable;
-        private System.Windows.Forms.RadioButton radDualScaleEnable;
-        private System.Windows.Forms.ComboBox cboTopTT2;
 
-        private System.Windows.Forms.PictureBox picPWMain;
-        private System.Windows.Forms.PictureBox picPWGTotal;
-        private System.Windows.Forms.PictureBox picPWTotal;
-        private System.Windows.Forms.PictureBox picFactUseOnly;
-        private System.Windows.Forms.PictureBox picSetMeterTime;
-        private System.Windows.Forms.PictureBox picGetPCTime;
-        private System.Windows.Forms.Panel panReadingLabelEdit;
-        private System.Windows.Forms.Panel panMainReset;
-        private System.Windows.Forms.PictureBox picMainReset;
-        private System.Windows.Forms.PictureBox picRelayInfo;
-        private System.Windows.Forms.Panel panRelayInfo;
-        private System.Windows.Forms.PictureBox picClearR1;
-        private System.Windows.Forms.Panel panFactoryUseOnly;
-        private System.Windows.Forms.DateTimePicker dtpMeterTime;
-        private System.Windows.Forms.Panel panPCLogSetup;
-        private System.Windows.Forms.CheckBox chkLogGTotal;
-        private System.Windows.Forms.CheckBox chkLogTotal;
-        private System.Windows.Forms.CheckBox chkLogRate;
-        public float HeightFactor, WidthFactor;
         #endregion
 
         private void picClearR1_Click(object sender, System.EventArgs e)
@@ -468,10 +436,6 @@ namespace MeterView_XL
             int tidx = (int)((TextBox)sender).Tag;
             handle_text_entry(LabelEditField[tidx], '\r');
         }
-        public int MainReadingListSize;
-        public int ModelCount;
-        public System.Windows.Forms.TextBox[] LabelEditField;
-        public System.Windows.Forms.CheckBox[] MModels;
         private void MModels_Click(object sender, System.EventArgs e)
         {
             int midx = (int)((CheckBox)sender).Tag;
