@@ -132,9 +132,9 @@ namespace MeterView_XL
                 tempString = stream.ReadLine();
                 if (whichPV)
                 {
-                    // A header that contains neither "Rate" nor "Process" is accepted for either
+                    // A header that contains neither "Totalizer" nor "Process" is accepted for either
                     // meter type.
-                    if (tempString.Contains("Rate"))
+                    if (tempString.Contains("Totalizer"))
                     {
                         if (MainForm.UseTotalizer == false)
                         {

@@ -114,7 +114,7 @@ namespace MeterView_XL
                 cbo_selects(ScrnSup.VolumeUnits,ScrnSup.GTotalUnitsMap,cboDispGTotalUnits,(byte)(ScrnSup.CF_GTotalDispUnits&0x3F));
 
                 //  4g. ScaleFunction
-                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
+                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleFunc,ScrnSup.CF_PV2Function);
                 ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
       
                 //  4h. Total X
@@ -303,7 +303,7 @@ namespace MeterView_XL
                 cbo_selects(ScrnSup.VolumeUnits,ScrnSup.GTotalUnitsMap,cboDispGTotalUnits,(byte)(ScrnSup.CF_GTotalDispUnits & 0x3F));
 
                 //       4g. ScaleFunction
-                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
+                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleFunc,ScrnSup.CF_PV2Function);
                 ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
     
                 //       4h. Total X
@@ -427,7 +427,7 @@ namespace MeterView_XL
                 };
 
                 //Function assignments
-                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
+                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleFunc,ScrnSup.CF_PV2Function);
                 ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
     
                 //Keypad changes
@@ -553,7 +553,7 @@ namespace MeterView_XL
 
                 //Set function assignments
                 ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1,ScrnSup.PV1FuncMap,cboScaleFunc,ScrnSup.CF_PV1Function);
-                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleUnits,ScrnSup.CF_PV2Function);
+                ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H,ScrnSup.PV2FuncMap,cboPV2ScaleFunc,ScrnSup.CF_PV2Function);
     
                 //Set up user function keys
                 ScrnSup.CF_UserF1 = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);

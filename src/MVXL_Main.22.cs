@@ -440,9 +440,9 @@ namespace MeterView_XL
                                 else if (ControlName.StartsWith("dgv"))
                                 {
                                     mStr += "input\tdisplay\r\n";
-                                    // Both grids print CF_PV1ScaleCount rows. A null cell prints
+                                    // Each grid prints its own point count. A null cell prints
                                     // as an empty column.
-                                    for (int k = 0; k < (ScrnSup.CF_PV1ScaleCount); k++)
+                                    for (int k = 0; k < (ControlName == "dgvScaleData" ? ScrnSup.CF_PV1ScaleCount : ScrnSup.CF_PV2ScaleCount); k++)
                                     {
                                         if (k > 0)
                                             mStr += "\r\n";

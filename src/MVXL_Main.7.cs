@@ -935,7 +935,7 @@ namespace MeterView_XL
 
         private void butSaveModel_Click(object sender, EventArgs e)
         {
-            ModelSel = (byte)(ModelSel & 0x3F); // Remove MPL, HART and module options
+            ModelSel = (byte)(ModelSel & 0x1F); // Remove MPL, HART and module options
             if (chkMPL.Checked) ModelSel = (byte)(ModelSel + 0x80); // MPL
             if (chkMHART.Checked) ModelSel = (byte)(ModelSel + 0x40); // HART
             if (chkMMod.Checked) ModelSel = (byte)(ModelSel + 0x20);

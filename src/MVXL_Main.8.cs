@@ -1058,7 +1058,7 @@ namespace MeterView_XL
                         break;
 
                     case 3:
-                        ScrnSup.CF_Rly1DelayOffSec = uint.Parse(txtClockDuration[idx].Text);
+                        ScrnSup.CF_Rly2DelayOffSec = uint.Parse(txtClockDuration[idx].Text);
                         break;
                 }
 
@@ -1097,7 +1097,7 @@ namespace MeterView_XL
                         break;
 
                     case 3:
-                        ScrnSup.CF_Rly1DelayOffSec = uint.Parse(txtClockDuration[idx].Text);
+                        ScrnSup.CF_Rly2DelayOffSec = uint.Parse(txtClockDuration[idx].Text);
                         break;
                 }
             }
@@ -1130,7 +1130,7 @@ namespace MeterView_XL
                         break;
 
                     case 3:
-                        ScrnSup.CF_Rly1DelayOffSec = uint.Parse(txtIntervalDuration[idx].Text);
+                        ScrnSup.CF_Rly2DelayOffSec = uint.Parse(txtIntervalDuration[idx].Text);
                         break;
                 }
 
@@ -1169,7 +1169,7 @@ namespace MeterView_XL
                         break;
 
                     case 3:
-                        ScrnSup.CF_Rly1DelayOffSec = uint.Parse(txtIntervalDuration[idx].Text);
+                        ScrnSup.CF_Rly2DelayOffSec = uint.Parse(txtIntervalDuration[idx].Text);
                         break;
                 }
             }

@@ -757,7 +757,7 @@ namespace MeterView_XL
                 panMeterValues.Width = (int)(283 * WidthFactor);
                 panMeterValues.Visible = true;
                 panBarGraph.Left = (int)(241 * WidthFactor);
-                picMeter.Load(Application.StartupPath + @"\Resources\PD6604_panel.png");
+                picMeter.Load(System.IO.Path.Combine(Application.StartupPath, "Resources", "PD6604_panel.png"));
                 break;
             case 125:           
                 picMeter.Top = (int)(100 * (float)HeightFactor);
@@ -768,7 +768,7 @@ namespace MeterView_XL
                 panMeterValues.Width = (int)(274 * WidthFactor);
                 panMeterValues.Visible = true;
                 panBarGraph.Left = (int)(236 * WidthFactor);
-                picMeter.Load(Application.StartupPath + @"\Resources\PD6900_meter.png");
+                picMeter.Load(System.IO.Path.Combine(Application.StartupPath, "Resources", "PD6900_meter.png"));
 
                 break;
 
@@ -781,7 +781,7 @@ namespace MeterView_XL
                 panMeterValues.Width = (int)(274 * WidthFactor);
                 panMeterValues.Visible = true;
                 panBarGraph.Left = (int)(236 * WidthFactor);
-                picMeter.Load(Application.StartupPath + @"\Resources\PD6900_meter.png");
+                picMeter.Load(System.IO.Path.Combine(Application.StartupPath, "Resources", "PD6900_meter.png"));
                 break;
 
         }
