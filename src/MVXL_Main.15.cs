@@ -106,22 +106,25 @@ namespace MeterView_XL
             // at least one family.
             SSFont = new PrivateFontCollection();
             SSFont.AddFontFile("LoopLeaderII_14-Segment.ttf");
+            // libgdiplus (Mono) cannot measure a font of a private collection, so there the family is
+            // taken by its name, which fontconfig must know (the font installed on the system).
+            FontFamily ssFamily = Type.GetType("Mono.Runtime") == null ? SSFont.Families[0] : new FontFamily(SSFont.Families[0].Name);
 
             // main process fonts:
             // 1.  main process value, seven segment:
-            locFont = new Font(SSFont.Families[0], 46f, FontStyle.Regular);
+            locFont = new Font(ssFamily, 46f, FontStyle.Regular);
             txtTopDisplay.Font = locFont;
 
-            locFont = new Font(SSFont.Families[0], 40f, FontStyle.Regular);
+            locFont = new Font(ssFamily, 40f, FontStyle.Regular);
             txtFeet.Font = locFont;
             txtInch.Font = locFont;
 
-            locFont = new Font(SSFont.Families[0], 8f, FontStyle.Regular);
+            locFont = new Font(ssFamily, 8f, FontStyle.Regular);
             lblNumerator.Font = locFont;
             lblDenominator.Font = locFont;
 
             //2. units label
-            locFont = new Font(SSFont.Families[0], 26f, FontStyle.Regular);
+            locFont = new Font(ssFamily, 26f, FontStyle.Regular);
             txtBottomDisplay.Font = locFont;
 
             // set image files

@@ -11,6 +11,7 @@ namespace MeterView_XL.Tests
     {
         private static MVXL_Main form;
         private static readonly object startLock = new object();
+        private static readonly string OutputFolder = Path.GetDirectoryName(typeof(TestApp).Assembly.Location);
 
         public static MVXL_Main Form
         {
@@ -27,19 +28,46 @@ namespace MeterView_XL.Tests
 
         private static void Start()
         {
+            LinkProgramFiles();
             var loaded = new ManualResetEvent(false);
+            Exception error = null;
             var ui = new Thread(() =>
             {
-                Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-                var main = new MVXL_Main();
-                main.Load += (s, e) => { form = main; loaded.Set(); };
-                Application.Run(main);
+                try
+                {
+                    Directory.SetCurrentDirectory(OutputFolder);
+                    Application.ThreadException += (s, e) => { error = error ?? e.Exception; loaded.Set(); };
+                    var main = new MVXL_Main();
+                    main.Load += (s, e) => { form = main; loaded.Set(); };
+                    Application.Run(main);
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                    loaded.Set();
+                }
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            if (!loaded.WaitOne(60000))
-                throw new TimeoutException("the main window did not load");
+            if (!loaded.WaitOne(60000) || error != null)
+                throw new InvalidOperationException("the main window did not load", error);
+        }
+
+        // The program reads its files beside Application.StartupPath, which under `dotnet test` is the
+        // folder of the SDK's test host: the files of this output folder are linked there.
+        private static void LinkProgramFiles()
+        {
+            string home = Path.GetFullPath(Application.StartupPath).TrimEnd('/');
+            string here = OutputFolder;
+            if (home == here)
+                return;
+            foreach (var name in new[] { "Resources", "Meter Data", "Log Data" })
+            {
+                var ln = System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(here, name) + "\" \"" + Path.Combine(home, name) + "\"");
+                ln.WaitForExit();
+            }
+            File.Delete(Path.Combine(home, "MVXLLastUsedData.dat"));
         }
 
         public static void Ui(Action<MVXL_Main> action)
