@@ -39,14 +39,14 @@ namespace MeterView_XL
         {
             new MeterModel("Custom", false, false, false),
             new MeterModel("PD6602", false, false, false),
-            new MeterModel("PD6603", false, false, true),
-            new MeterModel("PD6604", false, false, false),
-            new MeterModel("PD6606", false, true, false),
+            new MeterModel("PD6603", false, true, true),
+            new MeterModel("PD6604", false, true, false),
+            new MeterModel("PD6606", false, false, false),
             new MeterModel("PD6607", false, true, true),
             new MeterModel("PD6608", false, true, false),
             new MeterModel("PD6622", true, false, false),
-            new MeterModel("PD6624", true, false, false),
-            new MeterModel("PD6626", true, true, false),
+            new MeterModel("PD6624", true, true, false),
+            new MeterModel("PD6626", true, false, false),
             new MeterModel("PD6628", true, true, false)
         };
         public MeterModel[] Model_SFT125 =
@@ -59,7 +59,7 @@ namespace MeterView_XL
         public MeterModel[] Model_SFT133 =
         {
             new MeterModel("Custom", true, false, false),
-            new MeterModel("PD6934", true, false, false),
+            new MeterModel("PD6934", true, true, false),
             new MeterModel("PD6938", true, true, false)
         };
 
