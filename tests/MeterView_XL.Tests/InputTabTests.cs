@@ -1,6 +1,5 @@
 // Tests of the input screen's scale controls, which designer part 4 places and wires.
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,17 +33,16 @@ namespace MeterView_XL.Tests
                 var points = TestApp.Field<ComboBox>(f, "cboNumPoints");
                 var funcs = TestApp.Field<ComboBox>(f, "cboScaleFunc");
                 var grid = TestApp.Field<DataGridView>(f, "dgvScaleData");
-                object scrn = TestApp.Field<object>(f, "ScrnSup");
                 int oldPoints = points.SelectedIndex;
                 int oldFunc = funcs.SelectedIndex;
                 int newFunc = (oldFunc + 1) % funcs.Items.Count;
 
                 Choose(points, 3);
-                int count = Convert.ToInt32(Get(scrn, "CF_PV1ScaleCount"));
+                int count = (int)f.ScrnSup.CF_PV1ScaleCount;
                 int rows = grid.Rows.Count;
                 Choose(funcs, newFunc);
-                int func = Convert.ToInt32(Get(scrn, "CF_PV1Function"));
-                int expected = ((byte[])Get(scrn, "PV1FuncMap"))[newFunc];
+                int func = (int)f.ScrnSup.CF_PV1Function;
+                int expected = f.ScrnSup.PV1FuncMap[newFunc];
 
                 Choose(funcs, oldFunc);
                 Choose(points, oldPoints);
@@ -60,13 +58,6 @@ namespace MeterView_XL.Tests
         {
             combo.SelectedIndex = index;
             TestApp.Call(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
-        }
-
-        private static object Get(object owner, string name)
-        {
-            const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-            PropertyInfo property = owner.GetType().GetProperty(name, all);
-            return property != null ? property.GetValue(owner) : owner.GetType().GetField(name, all).GetValue(owner);
         }
     }
 }

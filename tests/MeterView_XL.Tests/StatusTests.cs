@@ -10,28 +10,28 @@ namespace MeterView_XL.Tests
         [Fact]
         public void FactoryDefaultsAreSentOnlyAfterYes()
         {
-            Settle();
+            TestApp.Settle();
             bool queuedAfterNo = TestApp.Ui(f =>
             {
                 TestApp.Call(f, "picFactDefs_Click", null, System.EventArgs.Empty);
-                Press(f, "No");
-                return !Idle(f) || f.FacDefsClickFlag;
+                TestApp.Press(f, "No");
+                return TestApp.Field<int>(f, "CommQueueIn") != TestApp.Field<int>(f, "CommQueueOut") || f.FacDefsClickFlag;
             });
             Assert.False(queuedAfterNo);
             TestApp.Ui(f =>
             {
                 TestApp.Call(f, "picFactDefs_Click", null, System.EventArgs.Empty);
-                Press(f, "Yes");
+                TestApp.Press(f, "Yes");
             });
             // Shown only when the meter has answered the factory-defaults command.
             Assert.True(TestApp.WaitFor(f => Message(f) == "Factory Defaults Restore Success"));
-            Settle();
+            TestApp.Settle();
         }
 
         [Fact]
         public void WrongMainPasswordLeavesTheCommandUnsent()
         {
-            Settle();
+            TestApp.Settle();
             ChangeMainPassword("0", "1234");
             try
             {
@@ -39,56 +39,39 @@ namespace MeterView_XL.Tests
                 TestApp.Ui(f =>
                 {
                     TestApp.Call(f, "picFactDefs_Click", null, System.EventArgs.Empty);
-                    Press(f, "Yes");
+                    TestApp.Press(f, "Yes");
                 });
                 Assert.True(TestApp.WaitFor(f => Key(f) == "TryMainPassW"));
                 TestApp.Ui(f =>
                 {
                     TestApp.Field<TextBox>(f.ShowStatus, "txtEntry").Text = "9999";
-                    Press(f, "OK");
+                    TestApp.Press(f, "OK");
                 });
                 // The meter refuses the password and the program says so in a message box.
                 Assert.True(TestApp.WaitFor(f => ErrorBox() != null));
                 TestApp.Ui(f => ErrorBox().Close());
-                Assert.True(TestApp.WaitFor(f => Idle(f)));
+                Assert.True(TestApp.WaitFor(f => TestApp.Idle(f)));
                 Assert.True(TestApp.Ui(f => TestApp.Field<int>(f, "PWQueueIn") == TestApp.Field<int>(f, "PWQueueOut")));
                 Assert.NotEqual("Factory Defaults Restore Success", TestApp.Ui(f => Message(f)));
             }
             finally
             {
                 ChangeMainPassword("1234", "0");
-                Assert.True(TestApp.WaitFor(f => !f.MainPWSet && Idle(f)));
+                Assert.True(TestApp.WaitFor(f => !f.MainPWSet && TestApp.Idle(f)));
             }
-        }
-
-        // The start-up or re-ID "read the meter?" prompt is answered, and the queue left empty.
-        private static void Settle()
-        {
-            Assert.True(TestApp.WaitFor(f => f.CommServ.MeterConnected && f.FirstReadFlag == 0 && Idle(f)));
-            TestApp.Ui(f =>
-            {
-                if (Key(f) == "Read_Meter")
-                    Press(f, "OK");
-            });
-            Assert.True(TestApp.WaitFor(f => Idle(f)));
         }
 
         private static void ChangeMainPassword(string current, string next)
         {
-            Assert.True(TestApp.WaitFor(f => !f.PWChangeFlag && Idle(f)));
+            Assert.True(TestApp.WaitFor(f => !f.PWChangeFlag && TestApp.Idle(f)));
             TestApp.Ui(f =>
             {
                 TestApp.Call(f, "picPWMain_Click", null, System.EventArgs.Empty);
                 TestApp.Field<TextBox>(f.ShowStatus, "txtEntry").Text = current;
                 TestApp.Field<TextBox>(f.ShowStatus, "txtNewEntry").Text = next;
-                Press(f, "OK");
+                TestApp.Press(f, "OK");
             });
-            Assert.True(TestApp.WaitFor(f => !f.PWChangeFlag && Idle(f)));
-        }
-
-        private static void Press(MVXL_Main f, string caption)
-        {
-            f.ShowStatus.Controls.OfType<Button>().First(b => b.Visible && b.Text == caption).PerformClick();
+            Assert.True(TestApp.WaitFor(f => !f.PWChangeFlag && TestApp.Idle(f)));
         }
 
         private static string Key(MVXL_Main f)
@@ -99,11 +82,6 @@ namespace MeterView_XL.Tests
         private static string Message(MVXL_Main f)
         {
             return f.ShowStatus.Visible ? TestApp.Field<Label>(f.ShowStatus, "lblMessage").Text : "";
-        }
-
-        private static bool Idle(MVXL_Main f)
-        {
-            return TestApp.Field<int>(f, "CommQueueIn") == TestApp.Field<int>(f, "CommQueueOut");
         }
 
         private static Form ErrorBox()

@@ -1,6 +1,7 @@
 // Test helper: starts the one real main window as Program.Main does, on its own UI thread.
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -52,6 +53,34 @@ namespace MeterView_XL.Tests
             ui.Start();
             if (!loaded.WaitOne(60000) || error != null)
                 throw new InvalidOperationException("the main window did not load", error);
+            Settle();
+        }
+
+        // The meter has been found and identified, the "read the meter?" prompt answered with OK
+        // and the configuration read: the form is idle with the meter's configuration on its tabs.
+        public static void Settle()
+        {
+            if (!WaitFor(f => f.CommServ.MeterConnected && f.FirstReadFlag == 0 && Idle(f)))
+                throw new TimeoutException("the meter was not identified");
+            Ui(f =>
+            {
+                if (Field<string>(f.ShowStatus, "Key") == "Read_Meter")
+                    Press(f, "OK");
+            });
+            if (!WaitFor(Idle))
+                throw new TimeoutException("the configuration was not read");
+        }
+
+        public static bool Idle(MVXL_Main f)
+        {
+            return Field<int>(f, "CommQueueIn") == Field<int>(f, "CommQueueOut")
+                && f.CommServ.HIDTimeState == CommService.HIDProcState.HPS_IDLE;
+        }
+
+        // A button of the status dialog pressed as a user presses it.
+        public static void Press(MVXL_Main f, string caption)
+        {
+            f.ShowStatus.Controls.OfType<Button>().First(b => b.Visible && b.Text == caption).PerformClick();
         }
 
         // The program reads its files beside Application.StartupPath, which under `dotnet test` is the
