@@ -36,7 +36,7 @@ namespace MeterView_XL
             ScreenControl[0x4e] = row("panScale4", false);
             ScreenControl[0x4f] = row("panDispPV2", false);
             ScreenControl[0x53] = row("panScale4", true);
-            ScreenControl[0x54] = row("panDispPV2", true, 478, 62);
+            ScreenControl[0x54] = row("panDispPV2", true, 598, 78);
 
             total_block(0x58, true);
             total_block(0x60, false);
@@ -45,13 +45,15 @@ namespace MeterView_XL
             ScreenControl[0x69] = row("panDispBG", false);
         }
 
-        // The pulse input meter (SFT133) has k-factor, gates, a clock, a data log and battery settings.
+        // The pulse input meter (SFT133) has k-factor, gates, a clock, a data log, battery settings
+        // and a Modbus tag (kept where the other meters keep PV2 scale points 29 and 30).
         private void meter_block(int start, bool pulse)
         {
             string[] pulseOnly =
             {
                 "panKFact", "radSelKFact", "lblKFact", "radSelScale", "lblScale", "panGateSettings",
-                "panLCDSleep", "panMeterTime", "picClockStat", "panSetTime", "panBattery", "panLogTimeSetup"
+                "panLCDSleep", "panMeterTime", "picClockStat", "panSetTime", "panBattery", "panLogTimeSetup",
+                "txtModbusTag"
             };
             int i = start;
             foreach (string name in pulseOnly)
@@ -62,7 +64,7 @@ namespace MeterView_XL
             ScreenControl[i++] = row("radSelScale4", false);
             ScreenControl[i++] = row("lblScale4", false);
             // The pulse meter has its cap-touch option in panBattery; the others show it where the clock would be.
-            ScreenControl[i] = pulse ? row("panSafeTBut", false) : row("panSafeTBut", true, 342, 62);
+            ScreenControl[i] = pulse ? row("panSafeTBut", false) : row("panSafeTBut", true, 428, 78);
         }
 
         private void total_block(int start, bool total)

@@ -139,7 +139,6 @@ public partial class MVXL_Main : Form
         this.label37.TabIndex = 63;
         this.label37.Text = "Configuration";
         this.label37.Visible = false;
-        this.radSelScale.AutoCheck = false;
         this.radSelScale.AutoSize = true;
         this.radSelScale.Location = new System.Drawing.Point(357, 92);
         this.radSelScale.Margin = new System.Windows.Forms.Padding(2);
@@ -376,7 +375,6 @@ public partial class MVXL_Main : Form
         this.label33.Size = new System.Drawing.Size(52, 20);
         this.label33.TabIndex = 63;
         this.label33.Text = "points";
-        this.radSelKFact.AutoCheck = false;
         this.radSelKFact.AutoSize = true;
         this.radSelKFact.Location = new System.Drawing.Point(357, 68);
         this.radSelKFact.Margin = new System.Windows.Forms.Padding(2);
@@ -783,7 +781,7 @@ public partial class MVXL_Main : Form
         this.label185.Name = "label185";
         this.label185.Size = new System.Drawing.Size(71, 24);
         this.label185.TabIndex = 9;
-        this.label185.Text = "PV2 rate";
+        this.label185.Text = "PV2";
         this.panBacklight.Controls.Add(this.panLCDSleep);
         this.panBacklight.Controls.Add(this.cboBackLight);
         this.panBacklight.Controls.Add(this.lblBackLight);

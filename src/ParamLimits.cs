@@ -32,8 +32,8 @@ namespace MeterView_XL
         {
             // input and scale
             new ParamLimit("txtKFactor",               "double", 10, false, "6",         999999,   0.000001),
-            new ParamLimit("txtLowGate",               "int",     2, false, "0",         98,       1),
-            new ParamLimit("txtHighGate",              "int",     2, false, "0",         99,       2),
+            new ParamLimit("txtLowGate",               "int",     2, false, "0",         98,       0),
+            new ParamLimit("txtHighGate",              "int",     2, false, "0",         99,       1),
             new ParamLimit("txtScaleExpo",             "float",   6, false, "4",         9.9999,   0.1),
             new ParamLimit("txtRHTDiameter",           "float",   8, false, "RHTSrc",    99999,    0),
             new ParamLimit("txtRHTLength",             "float",   8, false, "RHTSrc",    99999,    0),
