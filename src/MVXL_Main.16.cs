@@ -291,7 +291,7 @@ namespace MeterView_XL
 			{
 				if (LogBuffer[ofset + 2] == 0)
 					break;
-				short mask = 1;
+				int mask = 1;
 				ushort maskReg = BitConverter.ToUInt16(LogBuffer, ofset + 8);
 				maskBit = 0;
 				while (maskBit < 16)

@@ -66,6 +66,13 @@ namespace MeterView_XL.Tests
                 Assert.Contains("custom tag\tTANK 7", lines);
                 Assert.Contains("tag time\t" + tagTime + "\tsec", lines);
                 Assert.Contains("OC1 message\tenable\tHIGH", lines);
+                // The System tab's serial settings print for every meter, not only SFT133.
+                TestApp.Ui(f =>
+                {
+                    Assert.Contains("server ID\t" + Ctl<ComboBox>(f, "cboSlaveID").Text, lines);
+                    Assert.Contains("baud rate\t" + Ctl<ComboBox>(f, "cboBaudRate").Text, lines);
+                    Assert.Contains("transmit delay\t" + Ctl<TextBox>(f, "txtXmitDelay").Text + "\tmillisec", lines);
+                });
                 // Every control the table names exists on the form.
                 Assert.DoesNotContain(lines, l => l.Contains("??"));
             }
