@@ -8,8 +8,6 @@ namespace MeterView_XL
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MVXL_Main());
         }
     }
