@@ -34,31 +34,26 @@ namespace MeterView_XL.Tests
             return TestApp.Ui(f => TestApp.Field<string[]>(f, "parseStr")).Select(l => l.TrimEnd('\r')).ToArray();
         }
 
-        private static T Ctl<T>(MVXL_Main f, string name)
-        {
-            return TestApp.Field<T>(f, name);
-        }
-
         [Fact]
         public void PrintsEachConfiguredValueWithItsLabelAndUnits()
         {
-            var saved = TestApp.Ui(f => new object[] { Ctl<RadioButton>(f, "radCutoffEnb").Checked, Ctl<TextBox>(f, "txtCutoff").Text,
-                Ctl<Label>(f, "lblCutoffU").Text, Ctl<TextBox>(f, "txtBypass").Text, Ctl<TextBox>(f, "txtTopCustTag").Text,
-                Ctl<CheckBox>(f, "chkPOutMessage1").Checked, Ctl<TextBox>(f, "txtPOutMessage1").Text });
+            var saved = TestApp.Ui(f => new object[] { TestApp.Field<RadioButton>(f, "radCutoffEnb").Checked, TestApp.Field<TextBox>(f, "txtCutoff").Text,
+                TestApp.Field<Label>(f, "lblCutoffU").Text, TestApp.Field<TextBox>(f, "txtBypass").Text, TestApp.Field<TextBox>(f, "txtTopCustTag").Text,
+                TestApp.Field<CheckBox>(f, "chkPOutMessage1").Checked, TestApp.Field<TextBox>(f, "txtPOutMessage1").Text });
             TestApp.Ui(f =>
             {
-                Ctl<RadioButton>(f, "radCutoffEnb").Checked = true;
-                Ctl<TextBox>(f, "txtCutoff").Text = "12.5";
-                Ctl<Label>(f, "lblCutoffU").Text = "GAL/MIN";
-                Ctl<TextBox>(f, "txtBypass").Text = "2.5";
-                Ctl<TextBox>(f, "txtTopCustTag").Text = "TANK 7";
-                Ctl<CheckBox>(f, "chkPOutMessage1").Checked = true;
-                Ctl<TextBox>(f, "txtPOutMessage1").Text = "HIGH";
+                TestApp.Field<RadioButton>(f, "radCutoffEnb").Checked = true;
+                TestApp.Field<TextBox>(f, "txtCutoff").Text = "12.5";
+                TestApp.Field<Label>(f, "lblCutoffU").Text = "GAL/MIN";
+                TestApp.Field<TextBox>(f, "txtBypass").Text = "2.5";
+                TestApp.Field<TextBox>(f, "txtTopCustTag").Text = "TANK 7";
+                TestApp.Field<CheckBox>(f, "chkPOutMessage1").Checked = true;
+                TestApp.Field<TextBox>(f, "txtPOutMessage1").Text = "HIGH";
             });
             try
             {
                 string[] lines = PrintedLines();
-                string tagTime = TestApp.Ui(f => Ctl<ComboBox>(f, "cboTopTT1").Text);
+                string tagTime = TestApp.Ui(f => TestApp.Field<ComboBox>(f, "cboTopTT1").Text);
 
                 Assert.Contains("cutoff\tenable", lines);
                 Assert.Contains("cutoff value\t12.5\tGAL/MIN", lines);
@@ -69,9 +64,9 @@ namespace MeterView_XL.Tests
                 // The System tab's serial settings print for every meter, not only SFT133.
                 TestApp.Ui(f =>
                 {
-                    Assert.Contains("server ID\t" + Ctl<ComboBox>(f, "cboSlaveID").Text, lines);
-                    Assert.Contains("baud rate\t" + Ctl<ComboBox>(f, "cboBaudRate").Text, lines);
-                    Assert.Contains("transmit delay\t" + Ctl<TextBox>(f, "txtXmitDelay").Text + "\tmillisec", lines);
+                    Assert.Contains("server ID\t" + TestApp.Field<ComboBox>(f, "cboSlaveID").Text, lines);
+                    Assert.Contains("baud rate\t" + TestApp.Field<ComboBox>(f, "cboBaudRate").Text, lines);
+                    Assert.Contains("transmit delay\t" + TestApp.Field<TextBox>(f, "txtXmitDelay").Text + "\tmillisec", lines);
                 });
                 // Every control the table names exists on the form.
                 Assert.DoesNotContain(lines, l => l.Contains("??"));
@@ -80,14 +75,14 @@ namespace MeterView_XL.Tests
             {
                 TestApp.Ui(f =>
                 {
-                    Ctl<RadioButton>(f, "radCutoffEnb").Checked = (bool)saved[0];
-                    Ctl<RadioButton>(f, "radCutoffDis").Checked = !(bool)saved[0];
-                    Ctl<TextBox>(f, "txtCutoff").Text = (string)saved[1];
-                    Ctl<Label>(f, "lblCutoffU").Text = (string)saved[2];
-                    Ctl<TextBox>(f, "txtBypass").Text = (string)saved[3];
-                    Ctl<TextBox>(f, "txtTopCustTag").Text = (string)saved[4];
-                    Ctl<CheckBox>(f, "chkPOutMessage1").Checked = (bool)saved[5];
-                    Ctl<TextBox>(f, "txtPOutMessage1").Text = (string)saved[6];
+                    TestApp.Field<RadioButton>(f, "radCutoffEnb").Checked = (bool)saved[0];
+                    TestApp.Field<RadioButton>(f, "radCutoffDis").Checked = !(bool)saved[0];
+                    TestApp.Field<TextBox>(f, "txtCutoff").Text = (string)saved[1];
+                    TestApp.Field<Label>(f, "lblCutoffU").Text = (string)saved[2];
+                    TestApp.Field<TextBox>(f, "txtBypass").Text = (string)saved[3];
+                    TestApp.Field<TextBox>(f, "txtTopCustTag").Text = (string)saved[4];
+                    TestApp.Field<CheckBox>(f, "chkPOutMessage1").Checked = (bool)saved[5];
+                    TestApp.Field<TextBox>(f, "txtPOutMessage1").Text = (string)saved[6];
                 });
             }
         }
@@ -101,14 +96,14 @@ namespace MeterView_XL.Tests
             int pv2Func = -1;
             TestApp.Ui(f =>
             {
-                DataGridView pv1 = Ctl<DataGridView>(f, "dgvScaleData"), pv2 = Ctl<DataGridView>(f, "dgvPV2Scale");
+                DataGridView pv1 = TestApp.Field<DataGridView>(f, "dgvScaleData"), pv2 = TestApp.Field<DataGridView>(f, "dgvPV2Scale");
                 pv1Rows = pv1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()).ToArray();
                 pv2Rows = pv2.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()).ToArray();
                 pv1Count = f.ScrnSup.CF_PV1ScaleCount;
                 pv2Count = f.ScrnSup.CF_PV2ScaleCount;
-                dual = Ctl<RadioButton>(f, "radDualScaleEnable").Checked;
-                kFactor = Ctl<RadioButton>(f, "radSelKFact").Checked;
-                ComboBox func = Ctl<ComboBox>(f, "cboPV2ScaleFunc");
+                dual = TestApp.Field<RadioButton>(f, "radDualScaleEnable").Checked;
+                kFactor = TestApp.Field<RadioButton>(f, "radSelKFact").Checked;
+                ComboBox func = TestApp.Field<ComboBox>(f, "cboPV2ScaleFunc");
                 pv2Func = func.SelectedIndex;
 
                 pv1.Rows.Clear();
@@ -119,8 +114,8 @@ namespace MeterView_XL.Tests
                 pv2.Rows.Add(2, "20", "9");
                 f.ScrnSup.CF_PV1ScaleCount = 4;
                 f.ScrnSup.CF_PV2ScaleCount = 2;
-                Ctl<RadioButton>(f, "radDualScaleEnable").Checked = true;
-                Ctl<RadioButton>(f, "radSelKFact").Checked = false;
+                TestApp.Field<RadioButton>(f, "radDualScaleEnable").Checked = true;
+                TestApp.Field<RadioButton>(f, "radSelKFact").Checked = false;
                 if (func.Text == "round horizontal tank")
                     func.SelectedIndex = func.FindStringExact("linear");
             });
@@ -139,7 +134,7 @@ namespace MeterView_XL.Tests
             {
                 TestApp.Ui(f =>
                 {
-                    DataGridView pv1 = Ctl<DataGridView>(f, "dgvScaleData"), pv2 = Ctl<DataGridView>(f, "dgvPV2Scale");
+                    DataGridView pv1 = TestApp.Field<DataGridView>(f, "dgvScaleData"), pv2 = TestApp.Field<DataGridView>(f, "dgvPV2Scale");
                     pv1.Rows.Clear();
                     foreach (object[] row in pv1Rows)
                         pv1.Rows.Add(row);
@@ -148,10 +143,10 @@ namespace MeterView_XL.Tests
                         pv2.Rows.Add(row);
                     f.ScrnSup.CF_PV1ScaleCount = pv1Count;
                     f.ScrnSup.CF_PV2ScaleCount = pv2Count;
-                    Ctl<RadioButton>(f, "radDualScaleEnable").Checked = dual;
-                    Ctl<RadioButton>(f, "radDualScaleDisable").Checked = !dual;
-                    Ctl<RadioButton>(f, "radSelKFact").Checked = kFactor;
-                    Ctl<ComboBox>(f, "cboPV2ScaleFunc").SelectedIndex = pv2Func;
+                    TestApp.Field<RadioButton>(f, "radDualScaleEnable").Checked = dual;
+                    TestApp.Field<RadioButton>(f, "radDualScaleDisable").Checked = !dual;
+                    TestApp.Field<RadioButton>(f, "radSelKFact").Checked = kFactor;
+                    TestApp.Field<ComboBox>(f, "cboPV2ScaleFunc").SelectedIndex = pv2Func;
                 });
             }
         }
