@@ -349,6 +349,7 @@ namespace MeterView_XL
 				// default is forced.
 				ConfigFileIO.read_config_data(Application.StartupPath + "\\Meter Data\\" + LastUseData.LastData.LastUsedConfig);
 				update_ID_info();
+				update_config_info();
 				ShowStatus.show_status(LastUseData.LastData.LastUsedConfig + " configuration file has been loaded", "File Loaded", 5);
 			}
 			else

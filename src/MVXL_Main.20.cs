@@ -563,7 +563,6 @@ namespace MeterView_XL
 
 
 					set_alaram_mode_off(whichRly, false);
-					ScrnSup.CF_Rly2AlarmMode = 5;
 
 
 					outFunc.Text = "timer function";

@@ -728,7 +728,7 @@ namespace MeterView_XL
 		/// </summary>
 		private void radNonResetGT_Click(System.Object sender, System.EventArgs e)
 		{
-			if (!this.radNonResetGT.Checked)
+			if (this.panGTResetEnable.Enabled)
 			{
 				this.radNonResetGT.Checked = true;
 				this.panGTResetEnable.Enabled = false;

@@ -573,100 +573,44 @@ namespace MeterView_XL
         /// </summary>
         private void radPOutManOn1_Click(object sender, EventArgs e)
         {
-            if (radPOutManOn1.Checked == false)
-            {
-                radPOutManOn1.Checked = true;
-                radPOutManOff1.Checked = false;
-            }
-            else
-            {
-                radPOutManOn1.Checked = false;
-                radPOutManOff1.Checked = true;
-            }
+            radPOutManOn1.Checked = true;
+            radPOutManOff1.Checked = false;
         }
 
         private void radPOutManOff1_Click(object sender, EventArgs e)
         {
-            if (radPOutManOff1.Checked == false)
-            {
-                radPOutManOn1.Checked = false;
-                radPOutManOff1.Checked = true;
-            }
-            else
-            {
-                radPOutManOn1.Checked = true;
-                radPOutManOff1.Checked = false;
-            }
+            radPOutManOff1.Checked = true;
+            radPOutManOn1.Checked = false;
         }
 
         private void radPOutManOn2_Click(object sender, EventArgs e)
         {
-            if (radPOutManOn2.Checked == false)
-            {
-                radPOutManOn2.Checked = true;
-                radPOutManOff2.Checked = false;
-            }
-            else
-            {
-                radPOutManOn2.Checked = false;
-                radPOutManOff2.Checked = true;
-            }
+            radPOutManOn2.Checked = true;
+            radPOutManOff2.Checked = false;
         }
 
         private void radPOutManOff2_Click(object sender, EventArgs e)
         {
-            if (radPOutManOff2.Checked == false)
-            {
-                radPOutManOn2.Checked = false;
-                radPOutManOff2.Checked = true;
-            }
-            else
-            {
-                radPOutManOn2.Checked = true;
-                radPOutManOff2.Checked = false;
-            }
+            radPOutManOff2.Checked = true;
+            radPOutManOn2.Checked = false;
         }
 
         private void radROutManOn1_Click(object sender, EventArgs e)
         {
-            if (radROutManOn1.Checked == false)
-            {
-                radROutManOn1.Checked = true;
-                radROutManOff1.Checked = false;
-            }
-            else
-            {
-                radROutManOn1.Checked = false;
-                radROutManOff1.Checked = true;
-            }
+            radROutManOn1.Checked = true;
+            radROutManOff1.Checked = false;
         }
 
         private void radROutManOff1_Click(object sender, EventArgs e)
         {
-            if (radROutManOff1.Checked == false)
-            {
-                radROutManOn1.Checked = false;
-                radROutManOff1.Checked = true;
-            }
-            else
-            {
-                radROutManOn1.Checked = true;
-                radROutManOff1.Checked = false;
-            }
+            radROutManOff1.Checked = true;
+            radROutManOn1.Checked = false;
         }
 
         private void radROutManOn2_Click(object sender, EventArgs e)
         {
-            if (radROutManOn2.Checked == false)
-            {
-                radROutManOn2.Checked = true;
-                radROutManOff2.Checked = false;
-            }
-            else
-            {
-                radROutManOn2.Checked = false;
-                radROutManOff2.Checked = true;
-            }
+            radROutManOn2.Checked = true;
+            radROutManOff2.Checked = false;
         }
 
         private void picManCtrl_MouseEnter(object sender, EventArgs e)
@@ -886,16 +830,8 @@ namespace MeterView_XL
 
         private void radROutManOff2_Click(object sender, EventArgs e)
         {
-            if (radROutManOff2.Checked == false)
-            {
-                radROutManOn2.Checked = false;
-                radROutManOff2.Checked = true;
-            }
-            else
-            {
-                radROutManOn2.Checked = true;
-                radROutManOff2.Checked = false;
-            }
+            radROutManOff2.Checked = true;
+            radROutManOn2.Checked = false;
         }
 
         private void butStopLog_Click(object sender, EventArgs e)

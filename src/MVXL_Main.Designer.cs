@@ -99,7 +99,7 @@ namespace MeterView_XL
         {
             panReadingLabelEdit.Visible = false;
             panReadingLabelEdit.Enabled = false;
-            for (int k = 1; k < MainReadingListSize; k++)
+            for (int k = 0; k < MainReadingListSize; k++)
             {
                 // Reset label contents
                 LabelEditField[k].Text = LastUseData.LastData.ReadingLabels[k];

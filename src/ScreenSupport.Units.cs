@@ -150,7 +150,9 @@ namespace MeterView_XL
         public byte OC1Src, OC2Src, Rly1Src, Rly2Src, mADispSrc, Samp1Src = 2, Samp2Src = 2;
         public readonly byte RHTSrc = RhtSource, cutoffSrc = 0;
 
-        public string PV1Units = "", PV2Units = "", TotalUnits = "", GTotalUnits = "", PV1ScaleUnits = "", PV2ScaleUnits = "";
+        public string PV1Units = "", PV2Units = "", TotalUnits = "", GTotalUnits = "";
+        public string PV1ScaleUnits => units_name(CF_PV1UnitsType, CF_PV1ScaleUnits, CF_PV1CustomUnits, CF_PV1ScaleRateTimeUnits);
+        public string PV2ScaleUnits => units_name(CF_PV2UnitsType, CF_PV2ScaleUnits, CF_PV2CustomUnits, CF_PV2ScaleRateTimeUnits);
         public string TotalLabelX = "", GTotalLabelX = "";
 
         /// <summary>
@@ -160,9 +162,7 @@ namespace MeterView_XL
         public void init_scale_source()
         {
             PV1Units = units_name(CF_PV1UnitsType, CF_PV1DispUnits, CF_PV1CustomUnits, CF_PV1DispRateTimeUnits);
-            PV1ScaleUnits = units_name(CF_PV1UnitsType, CF_PV1ScaleUnits, CF_PV1CustomUnits, CF_PV1ScaleRateTimeUnits);
             PV2Units = units_name(CF_PV2UnitsType, CF_PV2DispUnits, CF_PV2CustomUnits, CF_PV2DispRateTimeUnits);
-            PV2ScaleUnits = units_name(CF_PV2UnitsType, CF_PV2ScaleUnits, CF_PV2CustomUnits, CF_PV2ScaleRateTimeUnits);
             TotalUnits = units_name(0, (byte)(CF_TotalDispUnits & 0x3F), CF_TotalCustomUnits, 0);
             GTotalUnits = units_name(0, (byte)(CF_GTotalDispUnits & 0x3F), CF_GTotalCustomUnits, 0);
 
@@ -176,7 +176,7 @@ namespace MeterView_XL
                 bool total = i == 2 || i == 3;
                 double scale = Math.Pow(10, SS[i].CurrentDP);
                 SS[i].HighLimit = conv_to_base((total ? 99999999 : 999999) / scale, i);
-                SS[i].LowLimit = conv_to_base(total ? 0 : -99999 / scale, i);
+                SS[i].LowLimit = conv_to_base(total || i == 4 ? 0 : -99999 / scale, i);
             }
         }
 
@@ -209,9 +209,9 @@ namespace MeterView_XL
         }
 
         /// <summary>
-        /// Text of one front display item in at most width characters. A number too long for the
-        /// line shows as dashes; with split set its leading digits go to overflow instead, for the
-        /// other line.
+        /// Text of one front display item in at most width places; a number's decimal point sits on
+        /// a digit and takes none. A number too long for the line shows as dashes; with split set
+        /// its leading digits go to overflow instead, for the other line.
         /// </summary>
         public string get_disp_value(string item, int width, bool split, out string overflow)
         {
@@ -252,14 +252,16 @@ namespace MeterView_XL
                     text = "";
                     break;
             }
+            int point = number ? text.IndexOf('.') : -1;
+            int places = point >= 0 ? text.Length - 1 : text.Length;
             overflow = "";
-            if (text.Length <= width)
+            if (places <= width)
                 return text;
             if (!number)
                 return text.Substring(0, width);
             if (!split)
                 return new string('-', width);
-            overflow = text.Substring(0, text.Length - width);
+            overflow = text.Substring(0, point >= text.Length - width ? places - width : text.Length - width);
             return text.Substring(overflow.Length);
         }
 
