@@ -1,4 +1,7 @@
+// Tests of slips and faults mended in the program's own code, each through the form as a user meets it.
+using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,6 +39,148 @@ namespace MeterView_XL.Tests
                 return result;
             });
             Assert.Equal("Wrong meter type, this scale is for a totalizer", answer);
+        }
+
+        // Cancel to "read the meter?" reuses the last-used file: its values must reach the tabs.
+        [Fact]
+        public void CancelToReadingTheMeterShowsTheLastUsedFileOnTheTabs()
+        {
+            TestApp.Settle();
+            string lastUsed = TestApp.Ui(f => f.LastUseData.LastData.LastUsedConfig);
+            try
+            {
+                TestApp.Ui(f =>
+                {
+                    f.LastUseData.LastData.LastUsedConfig = "_MeterDefault.mve";
+                    TestApp.Field<TextBox>(f, "txtSystemTag").Text = "TYPED";
+                    TestApp.Call(f, "picConnection_Click", f, EventArgs.Empty);
+                });
+                Assert.True(TestApp.WaitFor(f => f.ShowStatus.Visible && TestApp.Field<string>(f.ShowStatus, "Key") == "Read_Meter"));
+                string[] seen = TestApp.Ui(f =>
+                {
+                    TestApp.Press(f, "Cancel");
+                    return new[] { TestApp.Field<Label>(f.ShowStatus, "lblMessage").Text, TestApp.Field<TextBox>(f, "txtSystemTag").Text, f.ScrnSup.CF_SysTag };
+                });
+                Assert.Equal("_MeterDefault.mve configuration file has been loaded", seen[0]);
+                Assert.NotEqual("TYPED", seen[1]);
+                Assert.Equal(seen[2], seen[1]);
+            }
+            finally
+            {
+                TestApp.Ui(f =>
+                {
+                    f.LastUseData.LastData.LastUsedConfig = lastUsed;
+                    TestApp.Call(f, "picRead_Click", f, EventArgs.Empty);
+                });
+                Assert.True(TestApp.WaitFor(TestApp.Idle));
+            }
+        }
+
+        // Under Mono a click checks a radio before its Click handler runs, even without AutoCheck.
+        [Fact]
+        public void ManualOnOffRadiosKeepOneOfEachPairCheckedAfterAnyClick()
+        {
+            bool[] seen = TestApp.Ui(f =>
+            {
+                var result = new System.Collections.Generic.List<bool>();
+                foreach (string pair in new[] { "radPOutMan{0}1", "radPOutMan{0}2", "radROutMan{0}1", "radROutMan{0}2" })
+                {
+                    var on = TestApp.Field<RadioButton>(f, string.Format(pair, "On"));
+                    var off = TestApp.Field<RadioButton>(f, string.Format(pair, "Off"));
+                    bool wasOn = on.Checked, wasOff = off.Checked;
+                    on.Checked = false;
+                    off.Checked = true;
+                    foreach (var radio in new[] { on, on, off, off })
+                    {
+                        TestApp.Call(radio, "OnClick", EventArgs.Empty);
+                        result.Add(on.Checked == (radio == on) && off.Checked == (radio == off));
+                    }
+                    on.Checked = wasOn;
+                    off.Checked = wasOff;
+                }
+                return result.ToArray();
+            });
+            Assert.All(seen, Assert.True);
+        }
+
+        // A pulse output's test frequency is a count (signal source 4): an empty entry takes 0.
+        [Fact]
+        public void EmptyTestFrequencyTakesZero()
+        {
+            TestApp.Settle();
+            try
+            {
+                string[] seen = TestApp.Ui(f =>
+                {
+                    Choose(TestApp.Field<ComboBox>(f, "cboPOutType1"), "pulse");
+                    Choose(TestApp.Field<ComboBox>(f, "cboPOutFunction1"), "test");
+                    var box = TestApp.Field<TextBox>(f, "txtPOutCount1");
+                    var quiet = f.GetType().GetField("NoEnteryMesg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    quiet.SetValue(f, true);
+                    box.Text = "";
+                    TestApp.Call(f, "txtPOutCount1_Leave", box, EventArgs.Empty);
+                    quiet.SetValue(f, false);
+                    return new[] { f.ScrnSup.OC1Src.ToString(), box.Text };
+                });
+                Assert.Equal(new[] { "4", "0" }, seen);
+            }
+            finally
+            {
+                TestApp.Ui(f => TestApp.Call(f, "picRead_Click", f, EventArgs.Empty));
+                Assert.True(TestApp.WaitFor(TestApp.Idle));
+            }
+        }
+
+        // The scale grid's header names the scale units as soon as they or their time base change.
+        [Fact]
+        public void ScaleGridHeaderFollowsTheChosenScaleUnitsAndTimeBase()
+        {
+            TestApp.Settle();
+            try
+            {
+                string[] seen = TestApp.Ui(f =>
+                {
+                    var units = TestApp.Field<ComboBox>(f, "cboScaleUnits");
+                    var time = TestApp.Field<ComboBox>(f, "cboScaleTimeBase");
+                    var grid = TestApp.Field<DataGridView>(f, "dgvScaleData");
+                    Choose(TestApp.Field<ComboBox>(f, "cboUnitsFamily"), "volume rate");
+                    Choose(units, units.Items.Cast<string>().First(u => u != units.Text && u != "CUSTOM"));
+                    string afterUnits = grid.Columns[2].HeaderText;
+                    Choose(time, time.Items.Cast<string>().First(t => t != time.Text));
+                    return new[] { afterUnits, "Display " + units.Text + "/", grid.Columns[2].HeaderText, time.Text };
+                });
+                Assert.StartsWith(seen[1], seen[0]);
+                Assert.Equal(seen[1] + seen[3], seen[2]);
+            }
+            finally
+            {
+                TestApp.Ui(f => TestApp.Call(f, "picRead_Click", f, EventArgs.Empty));
+                Assert.True(TestApp.WaitFor(TestApp.Idle));
+            }
+        }
+
+        // On the LCD's segments the decimal point sits on a digit and takes no place of its own.
+        [Fact]
+        public void DecimalPointTakesNoPlaceOnTheLCD()
+        {
+            ScreenSupport s = new ScreenSupport(null);
+            s.CF_PV1DispUnits = 1;
+            s.CF_TotalDispUnits = 1;
+            s.CF_PV1DP = 1;
+            s.CF_TotalDP = 1;
+            Buffer.BlockCopy(BitConverter.GetBytes(6231.2f), 0, s.MeterPoll, 10, 4);
+            Buffer.BlockCopy(BitConverter.GetBytes(12345678.9), 0, s.MeterPoll, 14, 8);
+            string overRate, overTotal;
+            Assert.Equal("6231.2", s.get_disp_value("RATE", 5, false, out overRate));
+            Assert.Equal("2345678.9", s.get_disp_value("TOTAL", 8, true, out overTotal));
+            Assert.Equal("1", overTotal);
+            Assert.Equal("--------", s.get_disp_value("TOTAL", 8, false, out overTotal));
+        }
+
+        private static void Choose(ComboBox combo, string item)
+        {
+            combo.SelectedIndex = combo.FindStringExact(item);
+            TestApp.Call(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
         }
     }
 }
