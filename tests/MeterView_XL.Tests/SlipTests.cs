@@ -112,8 +112,8 @@ namespace MeterView_XL.Tests
             {
                 string[] seen = TestApp.Ui(f =>
                 {
-                    Choose(TestApp.Field<ComboBox>(f, "cboPOutType1"), "pulse");
-                    Choose(TestApp.Field<ComboBox>(f, "cboPOutFunction1"), "test");
+                    TestApp.Choose(TestApp.Field<ComboBox>(f, "cboPOutType1"), "pulse");
+                    TestApp.Choose(TestApp.Field<ComboBox>(f, "cboPOutFunction1"), "test");
                     var box = TestApp.Field<TextBox>(f, "txtPOutCount1");
                     var quiet = f.GetType().GetField("NoEnteryMesg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     quiet.SetValue(f, true);
@@ -143,10 +143,10 @@ namespace MeterView_XL.Tests
                     var units = TestApp.Field<ComboBox>(f, "cboScaleUnits");
                     var time = TestApp.Field<ComboBox>(f, "cboScaleTimeBase");
                     var grid = TestApp.Field<DataGridView>(f, "dgvScaleData");
-                    Choose(TestApp.Field<ComboBox>(f, "cboUnitsFamily"), "volume rate");
-                    Choose(units, units.Items.Cast<string>().First(u => u != units.Text && u != "CUSTOM"));
+                    TestApp.Choose(TestApp.Field<ComboBox>(f, "cboUnitsFamily"), "volume rate");
+                    TestApp.Choose(units, units.Items.Cast<string>().First(u => u != units.Text && u != "CUSTOM"));
                     string afterUnits = grid.Columns[2].HeaderText;
-                    Choose(time, time.Items.Cast<string>().First(t => t != time.Text));
+                    TestApp.Choose(time, time.Items.Cast<string>().First(t => t != time.Text));
                     return new[] { afterUnits, "Display " + units.Text + "/", grid.Columns[2].HeaderText, time.Text };
                 });
                 Assert.StartsWith(seen[1], seen[0]);
@@ -175,12 +175,6 @@ namespace MeterView_XL.Tests
             Assert.Equal("2345678.9", s.get_disp_value("TOTAL", 8, true, out overTotal));
             Assert.Equal("1", overTotal);
             Assert.Equal("--------", s.get_disp_value("TOTAL", 8, false, out overTotal));
-        }
-
-        private static void Choose(ComboBox combo, string item)
-        {
-            combo.SelectedIndex = combo.FindStringExact(item);
-            TestApp.Call(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
         }
     }
 }

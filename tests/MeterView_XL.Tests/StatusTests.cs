@@ -36,6 +36,8 @@ namespace MeterView_XL.Tests
             try
             {
                 Assert.True(TestApp.WaitFor(f => f.MainPWSet));
+                Assert.Equal("locked", TestApp.Ui(f => TestApp.Field<Label>(f, "lblMainPWAD").Text));
+                Assert.Equal("locked", TestApp.Ui(f => TestApp.Field<Label>(f, "lblPasswordState").Text));
                 TestApp.Ui(f =>
                 {
                     TestApp.Call(f, "picFactDefs_Click", null, System.EventArgs.Empty);
@@ -48,8 +50,8 @@ namespace MeterView_XL.Tests
                     TestApp.Press(f, "OK");
                 });
                 // The meter refuses the password and the program says so in a message box.
-                Assert.True(TestApp.WaitFor(f => ErrorBox() != null));
-                TestApp.Ui(f => ErrorBox().Close());
+                Assert.True(TestApp.WaitFor(f => TestApp.ErrorBox() != null));
+                TestApp.Ui(f => TestApp.ErrorBox().Close());
                 Assert.True(TestApp.WaitFor(f => TestApp.Idle(f)));
                 Assert.True(TestApp.Ui(f => TestApp.Field<int>(f, "PWQueueIn") == TestApp.Field<int>(f, "PWQueueOut")));
                 Assert.NotEqual("Factory Defaults Restore Success", TestApp.Ui(f => Message(f)));
@@ -59,6 +61,63 @@ namespace MeterView_XL.Tests
                 ChangeMainPassword("1234", "0");
                 Assert.True(TestApp.WaitFor(f => !f.MainPWSet && TestApp.Idle(f)));
             }
+        }
+
+        // The meter's identity reports the model in byte 2 and the options (0x40 HART) in byte 4.
+        [Fact]
+        public void FactoryUsePasswordOpensTheModelPanelWhoseSaveTheMeterReports()
+        {
+            TestApp.Settle();
+            byte[] id = TestApp.Ui(f => (byte[])f.ScrnSup.MeterID.Clone());
+            try
+            {
+                EnterFactoryPassword("999999");
+                Assert.True(TestApp.WaitFor(f => TestApp.ErrorBox() != null));
+                TestApp.Ui(f => TestApp.ErrorBox().Close());
+                Assert.False(TestApp.Ui(f => TestApp.Field<Panel>(f, "panFactoryUseOnly").Visible));
+
+                EnterFactoryPassword("1000000");
+                Assert.True(TestApp.WaitFor(f => TestApp.Field<Panel>(f, "panFactoryUseOnly").Visible));
+                TestApp.Ui(f =>
+                {
+                    TestApp.Call(f.MModels[4], "OnClick", System.EventArgs.Empty);
+                    TestApp.Call(TestApp.Field<CheckBox>(f, "chkMHART"), "OnClick", System.EventArgs.Empty);
+                    TestApp.Call(f, "butSaveModel_Click", null, System.EventArgs.Empty);
+                });
+                Assert.True(TestApp.WaitFor(f => Key(f) == "Read_Meter"));
+                Assert.Equal(new byte[] { 4, 0x40 }, TestApp.Ui(f => new[] { f.ScrnSup.MeterID[2], f.ScrnSup.MeterID[4] }));
+                Assert.Equal("MV-6606 Process Meter", TestApp.Ui(f => TestApp.Field<Label>(f, "lblModelNumber").Text));
+                TestApp.Settle();
+            }
+            finally
+            {
+                EnterFactoryPassword("1000000");
+                Assert.True(TestApp.WaitFor(f => TestApp.Field<Panel>(f, "panFactoryUseOnly").Visible));
+                TestApp.Ui(f =>
+                {
+                    TestApp.Call(f.MModels[id[2]], "OnClick", System.EventArgs.Empty);
+                    TestApp.Field<CheckBox>(f, "chkMPL").Checked = (id[4] & 0x80) != 0;
+                    TestApp.Field<CheckBox>(f, "chkMHART").Checked = (id[4] & 0x40) != 0;
+                    TestApp.Field<CheckBox>(f, "chkMMod").Checked = (id[4] & 0x20) != 0;
+                    TestApp.Call(f, "butSaveModel_Click", null, System.EventArgs.Empty);
+                });
+                Assert.True(TestApp.WaitFor(f => Key(f) == "Read_Meter"));
+                TestApp.Settle();
+                Assert.Equal(id, TestApp.Ui(f => f.ScrnSup.MeterID));
+                TestApp.Ui(f => TestApp.Call(f, "picMSOnOff_Click", null, System.EventArgs.Empty));
+            }
+        }
+
+        // On the System tab. A wrong password is refused with a message box, so the answer is given outside the UI call.
+        private static void EnterFactoryPassword(string password)
+        {
+            TestApp.Ui(f =>
+            {
+                TestApp.Call(f, "picSystemOnOff_Click", null, System.EventArgs.Empty);
+                TestApp.Call(f, "picFactUseOnly_Click", null, System.EventArgs.Empty);
+                TestApp.Field<TextBox>(f.ShowStatus, "txtEntry").Text = password;
+                f.BeginInvoke(new System.Action(() => TestApp.Press(f, "OK")));
+            });
         }
 
         private static void ChangeMainPassword(string current, string next)
@@ -82,11 +141,6 @@ namespace MeterView_XL.Tests
         private static string Message(MVXL_Main f)
         {
             return f.ShowStatus.Visible ? TestApp.Field<Label>(f.ShowStatus, "lblMessage").Text : "";
-        }
-
-        private static Form ErrorBox()
-        {
-            return Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal && o.Text == "Error");
         }
     }
 }

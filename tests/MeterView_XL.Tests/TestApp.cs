@@ -1,5 +1,6 @@
 // Test helper: starts the one real main window as Program.Main does, on its own UI thread.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -97,6 +98,49 @@ namespace MeterView_XL.Tests
                 ln.WaitForExit();
             }
             File.Delete(Path.Combine(home, "MVXLLastUsedData.dat"));
+        }
+
+        // A user's pick sets the index, then the combo raises SelectionChangeCommitted.
+        public static void Choose(ComboBox combo, string item)
+        {
+            combo.SelectedIndex = combo.FindStringExact(item);
+            Call(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
+        }
+
+        // A value typed into a box and confirmed with Enter.
+        public static void Enter(MVXL_Main f, string box, string text)
+        {
+            TextBox entry = Field<TextBox>(f, box);
+            entry.Text = text;
+            Call(f, box + "_KeyPress", entry, new KeyPressEventArgs('\r'));
+        }
+
+        // Mono's file dialog: the file name goes into its name box, then Save or Open is pressed.
+        public static bool ChooseFile(MVXL_Main f, string title, string path)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d != f && d.Text == title);
+            if (dialog == null)
+                return false;
+            List<Control> all = Descendants(dialog).ToList();
+            all.OfType<ComboBox>().ElementAt(1).Text = path;
+            Button accept = all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
+            f.BeginInvoke(new Action(() => accept.PerformClick()));
+            return true;
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in Descendants(child))
+                    yield return inner;
+            }
+        }
+
+        public static Form ErrorBox()
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal && o.Text == "Error");
         }
 
         public static void Ui(Action<MVXL_Main> action)
