@@ -58,7 +58,8 @@ namespace MeterView_XL.Tests
         }
 
         // The meter has been found and identified, the "read the meter?" prompt answered with OK
-        // and the configuration read: the form is idle with the meter's configuration on its tabs.
+        // and the configuration read: the form is idle with the meter's configuration on its tabs,
+        // and shows the main screen, without which the monitor does not poll.
         public static void Settle()
         {
             if (!WaitFor(f => f.CommServ.MeterConnected && f.FirstReadFlag == 0 && Idle(f)))
@@ -70,6 +71,7 @@ namespace MeterView_XL.Tests
             });
             if (!WaitFor(Idle))
                 throw new TimeoutException("the configuration was not read");
+            Ui(f => Call(f, "picMSOnOff_Click", f, EventArgs.Empty));
         }
 
         public static bool Idle(MVXL_Main f)
