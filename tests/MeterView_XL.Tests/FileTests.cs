@@ -57,9 +57,8 @@ namespace MeterView_XL.Tests
                     }
                     // Loading turns every screen off; the meter's own configuration is read again.
                     f.turn_on_MainScreen();
-                    TestApp.Call(f, "picRead_Click", f, EventArgs.Empty);
                 });
-                Assert.True(TestApp.WaitFor(TestApp.Idle));
+                TestApp.ReadMeter();
                 File.Delete(file);
             }
         }

@@ -296,12 +296,8 @@ namespace MeterView_XL.Tests
         private static void ApplyThenRead(Action<MVXL_Main> choose, Action<MVXL_Main> clear)
         {
             Apply(choose);
-            TestApp.Ui(f =>
-            {
-                clear(f);
-                TestApp.Call(f, "picRead_Click", f, EventArgs.Empty);
-            });
-            Assert.True(TestApp.WaitFor(TestApp.Idle));
+            TestApp.Ui(clear);
+            TestApp.ReadMeter();
         }
 
         // The connect button identifies the meter again, and its "read the meter?" is answered OK.

@@ -67,12 +67,8 @@ namespace MeterView_XL.Tests
             }
             finally
             {
-                TestApp.Ui(f =>
-                {
-                    f.LastUseData.LastData.LastUsedConfig = lastUsed;
-                    TestApp.Call(f, "picRead_Click", f, EventArgs.Empty);
-                });
-                Assert.True(TestApp.WaitFor(TestApp.Idle));
+                TestApp.Ui(f => f.LastUseData.LastData.LastUsedConfig = lastUsed);
+                TestApp.ReadMeter();
             }
         }
 
@@ -126,8 +122,7 @@ namespace MeterView_XL.Tests
             }
             finally
             {
-                TestApp.Ui(f => TestApp.Call(f, "picRead_Click", f, EventArgs.Empty));
-                Assert.True(TestApp.WaitFor(TestApp.Idle));
+                TestApp.ReadMeter();
             }
         }
 
@@ -154,8 +149,7 @@ namespace MeterView_XL.Tests
             }
             finally
             {
-                TestApp.Ui(f => TestApp.Call(f, "picRead_Click", f, EventArgs.Empty));
-                Assert.True(TestApp.WaitFor(TestApp.Idle));
+                TestApp.ReadMeter();
             }
         }
 

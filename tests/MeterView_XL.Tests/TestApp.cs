@@ -74,6 +74,14 @@ namespace MeterView_XL.Tests
             Ui(f => Call(f, "picMSOnOff_Click", f, EventArgs.Empty));
         }
 
+        // Read pressed: the meter's own configuration comes back onto the tabs.
+        public static void ReadMeter()
+        {
+            Ui(f => Call(f, "picRead_Click", f, EventArgs.Empty));
+            if (!WaitFor(Idle))
+                throw new TimeoutException("the configuration was not read");
+        }
+
         public static bool Idle(MVXL_Main f)
         {
             return Field<int>(f, "CommQueueIn") == Field<int>(f, "CommQueueOut")
