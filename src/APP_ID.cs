@@ -27,13 +27,16 @@ namespace MeterView_XL
         }
 
 	    /// <summary>
-	    /// Closing is always cancelled, so this one instance survives and can be shown again;
+	    /// Closing by the user is cancelled, so this one instance survives and can be shown again;
 	    /// butClose_Click only hides it.
 	    /// </summary>
 	    private void about_FormClosing(object sender, FormClosingEventArgs e)
 	    {
 		    // avoid disposing of the form and hiding it instead
-		    e.Cancel = true;
+		    if (e.CloseReason == CloseReason.UserClosing)
+		    {
+			    e.Cancel = true;
+		    }
 	    }
               
         private void About_Load(object sender, EventArgs e)
