@@ -101,11 +101,11 @@ namespace MeterView_XL
 
             picReadMeter.Image = MeterView_XL.Properties.Resources.ReadMeterImage;
             // The collection is kept in a field because fonts created from it depend on it staying
-            // alive. AddFontFile is given a relative path, which resolves against the current
-            // working directory, not StartupPath. Families[0] below needs the file to have loaded
+            // alive. AddFontFile is given a path under StartupPath, so the current working
+            // directory does not matter. Families[0] below needs the file to have loaded
             // at least one family.
             SSFont = new PrivateFontCollection();
-            SSFont.AddFontFile("LoopLeaderII_14-Segment.ttf");
+            SSFont.AddFontFile(Path.Combine(Application.StartupPath, "LoopLeaderII_14-Segment.ttf"));
             // libgdiplus (Mono) cannot measure a font of a private collection, so there the family is
             // taken by its name, which fontconfig must know (the font installed on the system).
             FontFamily ssFamily = Type.GetType("Mono.Runtime") == null ? SSFont.Families[0] : new FontFamily(SSFont.Families[0].Name);

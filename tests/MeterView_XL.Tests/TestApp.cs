@@ -37,7 +37,8 @@ namespace MeterView_XL.Tests
             {
                 try
                 {
-                    Directory.SetCurrentDirectory(OutputFolder);
+                    // Started from a folder other than its own: it finds its files by StartupPath.
+                    Directory.SetCurrentDirectory(Path.GetTempPath());
                     Application.ThreadException += (s, e) => { error = error ?? e.Exception; loaded.Set(); };
                     var main = new MVXL_Main();
                     main.Load += (s, e) => { form = main; loaded.Set(); };
@@ -102,7 +103,7 @@ namespace MeterView_XL.Tests
             string here = OutputFolder;
             if (home == here)
                 return;
-            foreach (var name in new[] { "Resources", "Meter Data", "Log Data" })
+            foreach (var name in new[] { "Resources", "Meter Data", "Log Data", "LoopLeaderII_14-Segment.ttf" })
             {
                 var ln = System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(here, name) + "\" \"" + Path.Combine(home, name) + "\"");
                 ln.WaitForExit();
