@@ -141,7 +141,7 @@ namespace MeterView_XL
             // not run the model-change logic or load a default config. It is reattached straight
             // after.
             cboMeterType.SelectedIndexChanged-= new EventHandler(cboMeterType_SelectedIndexChanged);
-            cboMeterType.SelectedText = LastUseData.LastData.MeterType;
+            cboMeterType.Text = LastUseData.LastData.MeterType;
             cboMeterType.SelectedIndexChanged+=(new EventHandler(cboMeterType_SelectedIndexChanged));
             // The stored poll time is multiplied by 10.
             MeterPollTime = LastUseData.LastData.PMeterPollTime * 10;
