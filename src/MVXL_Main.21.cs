@@ -66,10 +66,10 @@ namespace MeterView_XL
 				ScrnSup.CF_DACOut2 = float.Parse(txtmAOutOutput2.Text);
 			if (handle_numeric_entry(txtCutoff, '\r') == 0)
 				ScrnSup.CF_Cutoff = float.Parse(txtCutoff.Text);
-			// Stored in tenths of a percent, so 2.5 becomes 25. The cast truncates, so any
-			// fraction below a tenth is dropped.
+			// Stored in tenths of a percent, so 2.5 becomes 25. The value is rounded to the
+			// nearest tenth.
 			if (handle_numeric_entry(txtBypass, '\r') == 0)
-				ScrnSup.CF_FilterTenthPercent = (ushort) (float.Parse(txtBypass.Text) * 10.0);
+				ScrnSup.CF_FilterTenthPercent = (ushort) Math.Round(float.Parse(txtBypass.Text) * 10.0);
 			if (handle_text_entry(txtTopCustTag, '\r') == 0)
 				ScrnSup.CF_Tag = pad_text_to_meter(txtTopCustTag);
 			// Either scale edit recomputes every bar graph setting, so both calls may run in one

@@ -174,16 +174,19 @@ namespace MeterView_XL.Tests
                     TestApp.Call(TestApp.Field<RadioButton>(f, "radCutoffEnb"), "OnClick", EventArgs.Empty);
                     TestApp.Enter(f, "txtCutoff", "2.5");
                     TestApp.Choose(TestApp.Field<ComboBox>(f, "cboFilter"), "4.0 Sec");
+                    // Typed and sent without Enter: 0.7 as a float times ten is just under 7.
+                    TestApp.Field<TextBox>(f, "txtBypass").Text = "0.7";
                 }, f =>
                 {
                     f.ScrnSup.CF_CutoffEnable = false;
                     f.ScrnSup.CF_Cutoff = 0;
                     f.ScrnSup.CF_FilterSelection = 0;
+                    f.ScrnSup.CF_FilterTenthPercent = 0;
                 });
 
                 var seen = TestApp.Ui(f => new object[] { f.ScrnSup.CF_CutoffEnable, TestApp.Field<RadioButton>(f, "radCutoffEnb").Checked,
-                    f.ScrnSup.CF_Cutoff, f.ScrnSup.CF_FilterSelection, TestApp.Field<ComboBox>(f, "cboFilter").Text });
-                Assert.Equal(new object[] { true, true, 2.5f, (byte)3, "4.0 Sec" }, seen);
+                    f.ScrnSup.CF_Cutoff, f.ScrnSup.CF_FilterSelection, TestApp.Field<ComboBox>(f, "cboFilter").Text, f.ScrnSup.CF_FilterTenthPercent });
+                Assert.Equal(new object[] { true, true, 2.5f, (byte)3, "4.0 Sec", (ushort)7 }, seen);
             }
             finally
             {
