@@ -913,12 +913,12 @@ namespace MeterView_XL
                         if (FtIn_TryParse(scalePV2TextBox.Text, out inputVal))
                         {
                             scalePV2TextBox.Text = Float_ToFtInString(inputVal);
-                            ScrnSup.CF_ScaleSetInputPV2(inputVal, (byte)dgvPV2Scale.CurrentCell.RowIndex);
+                            ScrnSup.CF_ScaleSetInputPV2S1(inputVal, (byte)dgvPV2Scale.CurrentCell.RowIndex);
                         }
                         else
                         {
                             scalePV2TextBox.Text = "0-0";
-                            ScrnSup.CF_ScaleSetInputPV2(0.0f, (byte)dgvPV2Scale.CurrentCell.RowIndex);
+                            ScrnSup.CF_ScaleSetInputPV2S1(0.0f, (byte)dgvPV2Scale.CurrentCell.RowIndex);
                         }
                     }
                     break;
