@@ -5,10 +5,6 @@ namespace MeterView_XL
 {
 	public partial class MVXL_Main : Form
 	{
-		/// <summary>
-		/// Layout uses LOG_BLOC_SIZE and CMD_QUEUE_SIZE as pixel values, so changing them shifts
-		/// controls.
-		/// </summary>
 		private void InitializeComponentPart3()
 		{
 			txtInch.Size = new Size(64, 55);
@@ -31,7 +27,7 @@ namespace MeterView_XL
 			lblNumerator.TextAlign = ContentAlignment.MiddleRight;
 			lblDenominator.AutoSize = true;
 			lblDenominator.Font = new Font("Microsoft Sans Serif", 7.8f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			lblDenominator.Location = new Point(167, LOG_BLOC_SIZE);
+			lblDenominator.Location = new Point(167, 36);
 			lblDenominator.Name = "lblDenominator";
 			lblDenominator.Size = new Size(19, 13);
 			lblDenominator.TabIndex = 95;
@@ -81,7 +77,7 @@ namespace MeterView_XL
 			panBarGraph.Location = new Point(193, 6);
 			panBarGraph.Margin = new Padding(2);
 			panBarGraph.Name = "panBarGraph";
-			panBarGraph.Size = new Size(LOG_BLOC_SIZE, 106);
+			panBarGraph.Size = new Size(36, 106);
 			panBarGraph.TabIndex = 89;
 			panBarGraph.Visible = false;
 			panel11.BackColor = Color.Black;
@@ -105,7 +101,7 @@ namespace MeterView_XL
 			lblBGValue.Location = new Point(0, 0);
 			lblBGValue.Margin = new Padding(2, 0, 2, 0);
 			lblBGValue.Name = "lblBGValue";
-			lblBGValue.Size = new Size(LOG_BLOC_SIZE, 14);
+			lblBGValue.Size = new Size(36, 14);
 			lblBGValue.TabIndex = 91;
 			lblBGValue.Text = "100%";
 			lblBGValue.TextAlign = ContentAlignment.MiddleCenter;
@@ -349,7 +345,7 @@ namespace MeterView_XL
 			lblLabel2.Text = "reading label";
 			label181.AutoSize = true;
 			label181.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			label181.Location = new Point(8, LOG_BLOC_SIZE);
+			label181.Location = new Point(8, 36);
 			label181.Name = "label181";
 			label181.Size = new Size(83, 16);
 			label181.TabIndex = 74;
@@ -396,7 +392,7 @@ namespace MeterView_XL
 			label61.ForeColor = Color.FromArgb(0, 82, 186);
 			label61.Location = new Point(0, 5);
 			label61.Name = "label61";
-			label61.Size = new Size(121, CMD_QUEUE_SIZE);
+			label61.Size = new Size(121, 20);
 			label61.TabIndex = 59;
 			label61.Text = "PC data logging";
 			picSetup.Location = new Point(256, 26);
@@ -548,7 +544,7 @@ namespace MeterView_XL
 			label29.ForeColor = Color.FromArgb(0, 82, 186);
 			label29.Location = new Point(47, 252);
 			label29.Name = "label29";
-			label29.Size = new Size(98, CMD_QUEUE_SIZE);
+			label29.Size = new Size(98, 20);
 			label29.TabIndex = 25;
 			label29.Text = "meter status";
 			lblModelNumber.AutoSize = true;
@@ -571,7 +567,7 @@ namespace MeterView_XL
 			label7.ForeColor = Color.FromArgb(0, 82, 186);
 			label7.Location = new Point(47, 56);
 			label7.Name = "label7";
-			label7.Size = new Size(80, CMD_QUEUE_SIZE);
+			label7.Size = new Size(80, 20);
 			label7.TabIndex = 7;
 			label7.Text = "meter info";
 			label6.AutoSize = true;
@@ -795,12 +791,12 @@ namespace MeterView_XL
 			label127.ForeColor = SystemColors.ControlText;
 			label127.Location = new Point(1, 1);
 			label127.Name = "label127";
-			label127.Size = new Size(52, CMD_QUEUE_SIZE);
+			label127.Size = new Size(52, 20);
 			label127.TabIndex = 9;
 			label127.Text = "points";
 			picImport2.Location = new Point(85, 1);
 			picImport2.Name = "picImport2";
-			picImport2.Size = new Size(70, CMD_QUEUE_SIZE);
+			picImport2.Size = new Size(70, 20);
 			picImport2.SizeMode = PictureBoxSizeMode.StretchImage;
 			picImport2.TabIndex = 12;
 			picImport2.TabStop = false;
@@ -809,7 +805,7 @@ namespace MeterView_XL
 			picImport2.MouseLeave += picImport2_MouseLeave;
 			picExport2.Location = new Point(170, 1);
 			picExport2.Name = "picExport2";
-			picExport2.Size = new Size(70, CMD_QUEUE_SIZE);
+			picExport2.Size = new Size(70, 20);
 			picExport2.SizeMode = PictureBoxSizeMode.StretchImage;
 			picExport2.TabIndex = 14;
 			picExport2.TabStop = false;
@@ -827,7 +823,7 @@ namespace MeterView_XL
 			dgvPV2Scale.RowHeadersVisible = false;
 			dgvPV2Scale.ScrollBars = ScrollBars.Vertical;
 			dgvPV2Scale.Size = new Size(238, 154);
-			dgvPV2Scale.TabIndex = CMD_QUEUE_SIZE;
+			dgvPV2Scale.TabIndex = 20;
 			dgvPV2Scale.CellLeave += dgvPV2Scale_CellLeave;
 			dgvPV2Scale.EditingControlShowing += PV2Scale_EditingControlShowing;
 			dataGridViewTextBoxColumn1.HeaderText = "Pt";
@@ -838,13 +834,13 @@ namespace MeterView_XL
 			dataGridViewTextBoxColumn1.SortMode = DataGridViewColumnSortMode.NotSortable;
 			dataGridViewTextBoxColumn1.Width = 45;
 			dataGridViewTextBoxColumn2.HeaderText = "Input";
-			dataGridViewTextBoxColumn2.MaxInputLength = CMD_QUEUE_SIZE;
+			dataGridViewTextBoxColumn2.MaxInputLength = 20;
 			dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
 			dataGridViewTextBoxColumn2.Resizable = DataGridViewTriState.False;
 			dataGridViewTextBoxColumn2.SortMode = DataGridViewColumnSortMode.NotSortable;
 			dataGridViewTextBoxColumn2.Width = 126;
 			dataGridViewTextBoxColumn3.HeaderText = "Display";
-			dataGridViewTextBoxColumn3.MaxInputLength = CMD_QUEUE_SIZE;
+			dataGridViewTextBoxColumn3.MaxInputLength = 20;
 			dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
 			dataGridViewTextBoxColumn3.Resizable = DataGridViewTriState.False;
 			dataGridViewTextBoxColumn3.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -869,7 +865,7 @@ namespace MeterView_XL
 			label182.ForeColor = SystemColors.ControlText;
 			label182.Location = new Point(46, 1);
 			label182.Name = "label182";
-			label182.Size = new Size(158, CMD_QUEUE_SIZE);
+			label182.Size = new Size(158, 20);
 			label182.TabIndex = 14;
 			label182.Text = "round horizontal tank";
 			lblCapUnits.AutoSize = true;
@@ -877,7 +873,7 @@ namespace MeterView_XL
 			lblCapUnits.ForeColor = SystemColors.ControlText;
 			lblCapUnits.Location = new Point(156, 103);
 			lblCapUnits.Name = "lblCapUnits";
-			lblCapUnits.Size = new Size(LOG_BLOC_SIZE, 17);
+			lblCapUnits.Size = new Size(36, 17);
 			lblCapUnits.TabIndex = 13;
 			lblCapUnits.Text = "GAL";
 			txtRHTLength.Location = new Point(137, 53);
@@ -897,7 +893,7 @@ namespace MeterView_XL
 			label178.ForeColor = SystemColors.ControlText;
 			label178.Location = new Point(134, 33);
 			label178.Name = "label178";
-			label178.Size = new Size(53, CMD_QUEUE_SIZE);
+			label178.Size = new Size(53, 20);
 			label178.TabIndex = 11;
 			label178.Text = "length";
 			label27.AutoSize = true;
@@ -905,7 +901,7 @@ namespace MeterView_XL
 			label27.ForeColor = SystemColors.ControlText;
 			label27.Location = new Point(57, 80);
 			label27.Name = "label27";
-			label27.Size = new Size(94, CMD_QUEUE_SIZE);
+			label27.Size = new Size(94, 20);
 			label27.TabIndex = 11;
 			label27.Text = "tank volume";
 			txtRHTDiameter.Location = new Point(4, 53);
@@ -920,7 +916,7 @@ namespace MeterView_XL
 			label177.ForeColor = SystemColors.ControlText;
 			label177.Location = new Point(0, 33);
 			label177.Name = "label177";
-			label177.Size = new Size(71, CMD_QUEUE_SIZE);
+			label177.Size = new Size(71, 20);
 			label177.TabIndex = 9;
 			label177.Text = "diameter";
 			panPV2UnitName.Controls.Add(txtPV2UnitName);
@@ -931,7 +927,7 @@ namespace MeterView_XL
 			panPV2UnitName.Size = new Size(102, 46);
 			panPV2UnitName.TabIndex = 70;
 			panPV2UnitName.Visible = false;
-			txtPV2UnitName.Location = new Point(4, CMD_QUEUE_SIZE);
+			txtPV2UnitName.Location = new Point(4, 20);
 			txtPV2UnitName.Margin = new Padding(2);
 			txtPV2UnitName.Name = "txtPV2UnitName";
 			txtPV2UnitName.Size = new Size(91, 22);
@@ -943,7 +939,7 @@ namespace MeterView_XL
 			label207.ForeColor = SystemColors.ControlText;
 			label207.Location = new Point(0, 0);
 			label207.Name = "label207";
-			label207.Size = new Size(79, CMD_QUEUE_SIZE);
+			label207.Size = new Size(79, 20);
 			label207.TabIndex = 9;
 			label207.Text = "unit name";
 			cboPV2UnitsFamily.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -70,7 +70,7 @@ public partial class MVXL_Main : Form
         radROutPCOn1.Margin = new Padding(2);
         radROutPCOn1.Name = "radROutPCOn1";
         radROutPCOn1.Size = new Size(63, 21);
-        radROutPCOn1.TabIndex = LOG_BLOC_SIZE;
+        radROutPCOn1.TabIndex = 36;
         radROutPCOn1.TabStop = true;
         radROutPCOn1.Text = "on-off";
         radROutPCOn1.UseVisualStyleBackColor = true;
@@ -212,7 +212,7 @@ public partial class MVXL_Main : Form
         txtROutMessage1.KeyPress += txtROutMessage1_KeyPress;
         txtROutMessage1.Leave += txtROutMessage1_Leave;
         lblROutMessage1.Font = new Font("Microsoft Sans Serif", 7.8f, FontStyle.Regular, GraphicsUnit.Point, 0);
-        lblROutMessage1.Location = new Point(CMD_QUEUE_SIZE, 329);
+        lblROutMessage1.Location = new Point(20, 329);
         lblROutMessage1.Name = "lblROutMessage1";
         lblROutMessage1.Size = new Size(116, 46);
         lblROutMessage1.TabIndex = 63;
@@ -251,7 +251,7 @@ public partial class MVXL_Main : Form
         cboROutType1.SelectionChangeCommitted += cboROutType1_SelectionChangeCommitted;
         lblROutType1.AutoSize = true;
         lblROutType1.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-        lblROutType1.Location = new Point(22, LOG_BLOC_SIZE);
+        lblROutType1.Location = new Point(22, 36);
         lblROutType1.Name = "lblROutType1";
         lblROutType1.Size = new Size(72, 16);
         lblROutType1.TabIndex = 12;
@@ -296,7 +296,7 @@ public partial class MVXL_Main : Form
         picPOutTStart2.Location = new Point(990, 351);
         picPOutTStart2.Margin = new Padding(2);
         picPOutTStart2.Name = "picPOutTStart2";
-        picPOutTStart2.Size = new Size(70, CMD_QUEUE_SIZE);
+        picPOutTStart2.Size = new Size(70, 20);
         picPOutTStart2.SizeMode = PictureBoxSizeMode.StretchImage;
         picPOutTStart2.TabIndex = 76;
         picPOutTStart2.TabStop = false;
@@ -304,7 +304,7 @@ public partial class MVXL_Main : Form
         picPOutTStart1.Location = new Point(990, 328);
         picPOutTStart1.Margin = new Padding(2);
         picPOutTStart1.Name = "picPOutTStart1";
-        picPOutTStart1.Size = new Size(70, CMD_QUEUE_SIZE);
+        picPOutTStart1.Size = new Size(70, 20);
         picPOutTStart1.SizeMode = PictureBoxSizeMode.StretchImage;
         picPOutTStart1.TabIndex = 65;
         picPOutTStart1.TabStop = false;
@@ -563,7 +563,7 @@ public partial class MVXL_Main : Form
         label117.Text = "4-20 mA output";
         picLogErase.Location = new Point(143, 329);
         picLogErase.Name = "picLogErase";
-        picLogErase.Size = new Size(89, CMD_QUEUE_SIZE);
+        picLogErase.Size = new Size(89, 20);
         picLogErase.SizeMode = PictureBoxSizeMode.StretchImage;
         picLogErase.TabIndex = 19;
         picLogErase.TabStop = false;
@@ -648,7 +648,7 @@ public partial class MVXL_Main : Form
         label112.Text = "set time";
         picLogDownload.Location = new Point(23, 329);
         picLogDownload.Name = "picLogDownload";
-        picLogDownload.Size = new Size(89, CMD_QUEUE_SIZE);
+        picLogDownload.Size = new Size(89, 20);
         picLogDownload.SizeMode = PictureBoxSizeMode.StretchImage;
         picLogDownload.TabIndex = 17;
         picLogDownload.TabStop = false;
@@ -807,7 +807,7 @@ public partial class MVXL_Main : Form
         label217.Text = "event log";
         picSchedule.Location = new Point(158, 244);
         picSchedule.Name = "picSchedule";
-        picSchedule.Size = new Size(89, CMD_QUEUE_SIZE);
+        picSchedule.Size = new Size(89, 20);
         picSchedule.SizeMode = PictureBoxSizeMode.StretchImage;
         picSchedule.TabIndex = 72;
         picSchedule.TabStop = false;
@@ -816,7 +816,7 @@ public partial class MVXL_Main : Form
         picSchedule.MouseLeave += picSchedule_MouseLeave;
         picEventLog.Location = new Point(166, 38);
         picEventLog.Name = "picEventLog";
-        picEventLog.Size = new Size(81, CMD_QUEUE_SIZE);
+        picEventLog.Size = new Size(81, 20);
         picEventLog.SizeMode = PictureBoxSizeMode.StretchImage;
         picEventLog.TabIndex = 71;
         picEventLog.TabStop = false;
@@ -847,7 +847,7 @@ public partial class MVXL_Main : Form
         chkTimeInterval.Font = new Font("Microsoft Sans Serif", 10.2f, FontStyle.Regular, GraphicsUnit.Point, 0);
         chkTimeInterval.Location = new Point(22, 246);
         chkTimeInterval.Name = "chkTimeInterval";
-        chkTimeInterval.Size = new Size(127, CMD_QUEUE_SIZE);
+        chkTimeInterval.Size = new Size(127, 20);
         chkTimeInterval.TabIndex = 68;
         chkTimeInterval.Text = "log time interval";
         chkTimeInterval.TextAlign = ContentAlignment.MiddleCenter;

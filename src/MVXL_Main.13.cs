@@ -721,7 +721,7 @@ namespace MeterView_XL{
             // 
             this.picPWGTotal.Location = new System.Drawing.Point(183, 26);
             this.picPWGTotal.Name = "picPWGTotal";
-            this.picPWGTotal.Size = new System.Drawing.Size(62, CMD_QUEUE_SIZE);
+            this.picPWGTotal.Size = new System.Drawing.Size(62, 20);
             this.picPWGTotal.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picPWGTotal.TabIndex = 53;
             this.picPWGTotal.TabStop = false;
@@ -743,7 +743,7 @@ namespace MeterView_XL{
             // 
             this.picPWTotal.Location = new System.Drawing.Point(183, 1);
             this.picPWTotal.Name = "picPWTotal";
-            this.picPWTotal.Size = new System.Drawing.Size(62, CMD_QUEUE_SIZE);
+            this.picPWTotal.Size = new System.Drawing.Size(62, 20);
             this.picPWTotal.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picPWTotal.TabIndex = 52;
             this.picPWTotal.TabStop = false;
@@ -795,7 +795,7 @@ namespace MeterView_XL{
             // 
             this.picPWMain.Location = new System.Drawing.Point(184, 43);
             this.picPWMain.Name = "picPWMain";
-            this.picPWMain.Size = new System.Drawing.Size(62, CMD_QUEUE_SIZE);
+            this.picPWMain.Size = new System.Drawing.Size(62, 20);
             this.picPWMain.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picPWMain.TabIndex = 48;
             this.picPWMain.TabStop = false;
@@ -809,7 +809,7 @@ namespace MeterView_XL{
             this.label103.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label103.Location = new System.Drawing.Point(22, 47);
             this.label103.Name = "label103";
-            this.label103.Size = new System.Drawing.Size(LOG_BLOC_SIZE, 16);
+            this.label103.Size = new System.Drawing.Size(36, 16);
             this.label103.TabIndex = 43;
             this.label103.Text = "main";
             // 
@@ -913,7 +913,7 @@ namespace MeterView_XL{
             this.chkLoopBat.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(82)))), ((int)(((byte)(186)))));
             this.chkLoopBat.Location = new System.Drawing.Point(12, 92);
             this.chkLoopBat.Name = "chkLoopBat";
-            this.chkLoopBat.Size = new System.Drawing.Size(125, CMD_QUEUE_SIZE);
+            this.chkLoopBat.Size = new System.Drawing.Size(125, 20);
             this.chkLoopBat.TabIndex = 111;
             this.chkLoopBat.Text = "Y: loop &&  battery";
             this.chkLoopBat.UseVisualStyleBackColor = true;
@@ -925,7 +925,7 @@ namespace MeterView_XL{
             this.chkLoopPwr.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(82)))), ((int)(((byte)(186)))));
             this.chkLoopPwr.Location = new System.Drawing.Point(12, 72);
             this.chkLoopPwr.Name = "chkLoopPwr";
-            this.chkLoopPwr.Size = new System.Drawing.Size(125, CMD_QUEUE_SIZE);
+            this.chkLoopPwr.Size = new System.Drawing.Size(125, 20);
             this.chkLoopPwr.TabIndex = 110;
             this.chkLoopPwr.Text = "C: loop power";
             this.chkLoopPwr.UseVisualStyleBackColor = true;
@@ -937,7 +937,7 @@ namespace MeterView_XL{
             this.chkDCPwr.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(82)))), ((int)(((byte)(186)))));
             this.chkDCPwr.Location = new System.Drawing.Point(12, 52);
             this.chkDCPwr.Name = "chkDCPwr";
-            this.chkDCPwr.Size = new System.Drawing.Size(125, CMD_QUEUE_SIZE);
+            this.chkDCPwr.Size = new System.Drawing.Size(125, 20);
             this.chkDCPwr.TabIndex = 109;
             this.chkDCPwr.Text = "D: DC power";
             this.chkDCPwr.UseVisualStyleBackColor = true;
@@ -949,7 +949,7 @@ namespace MeterView_XL{
             this.chkBatPwr.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(82)))), ((int)(((byte)(186)))));
             this.chkBatPwr.Location = new System.Drawing.Point(12, 32);
             this.chkBatPwr.Name = "chkBatPwr";
-            this.chkBatPwr.Size = new System.Drawing.Size(125, CMD_QUEUE_SIZE);
+            this.chkBatPwr.Size = new System.Drawing.Size(125, 20);
             this.chkBatPwr.TabIndex = 108;
             this.chkBatPwr.Text = "X: battery power";
             this.chkBatPwr.UseVisualStyleBackColor = true;
@@ -973,7 +973,7 @@ namespace MeterView_XL{
             this.chkMMod.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(82)))), ((int)(((byte)(186)))));
             this.chkMMod.Location = new System.Drawing.Point(75, 330);
             this.chkMMod.Name = "chkMMod";
-            this.chkMMod.Size = new System.Drawing.Size(64, CMD_QUEUE_SIZE);
+            this.chkMMod.Size = new System.Drawing.Size(64, 20);
             this.chkMMod.TabIndex = 107;
             this.chkMMod.Text = "Modbus";
             this.chkMMod.UseVisualStyleBackColor = true;
@@ -1011,7 +1011,7 @@ namespace MeterView_XL{
             this.chkMHART.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(82)))), ((int)(((byte)(186)))));
             this.chkMHART.Location = new System.Drawing.Point(74, 353);
             this.chkMHART.Name = "chkMHART";
-            this.chkMHART.Size = new System.Drawing.Size(65, CMD_QUEUE_SIZE);
+            this.chkMHART.Size = new System.Drawing.Size(65, 20);
             this.chkMHART.TabIndex = 106;
             this.chkMHART.Text = "HART";
             this.chkMHART.UseVisualStyleBackColor = true;
@@ -1037,7 +1037,7 @@ namespace MeterView_XL{
             this.lblSFT.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(82)))), ((int)(((byte)(186)))));
             this.lblSFT.Location = new System.Drawing.Point(47, 38);
             this.lblSFT.Name = "lblSFT";
-            this.lblSFT.Size = new System.Drawing.Size(66, CMD_QUEUE_SIZE);
+            this.lblSFT.Size = new System.Drawing.Size(66, 20);
             this.lblSFT.TabIndex = 75;
             this.lblSFT.Text = "SFT124";
             // 
@@ -1047,7 +1047,7 @@ namespace MeterView_XL{
             this.chkMPL.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(82)))), ((int)(((byte)(186)))));
             this.chkMPL.Location = new System.Drawing.Point(22, 353);
             this.chkMPL.Name = "chkMPL";
-            this.chkMPL.Size = new System.Drawing.Size(46, CMD_QUEUE_SIZE);
+            this.chkMPL.Size = new System.Drawing.Size(46, 20);
             this.chkMPL.TabIndex = 101;
             this.chkMPL.Text = "PL";
             this.chkMPL.UseVisualStyleBackColor = true;

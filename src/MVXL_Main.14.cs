@@ -597,7 +597,7 @@ namespace MeterView_XL
             // 
             this.picSendLR.Location = new System.Drawing.Point(771, 624);
             this.picSendLR.Name = "picSendLR";
-            this.picSendLR.Size = new System.Drawing.Size(61, LOG_BLOC_SIZE);
+            this.picSendLR.Size = new System.Drawing.Size(61, 36);
             this.picSendLR.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.picSendLR.TabIndex = 77;
             this.picSendLR.TabStop = false;
@@ -609,7 +609,7 @@ namespace MeterView_XL
             // 
             this.picReadLR.Location = new System.Drawing.Point(843, 624);
             this.picReadLR.Name = "picReadLR";
-            this.picReadLR.Size = new System.Drawing.Size(61, LOG_BLOC_SIZE);
+            this.picReadLR.Size = new System.Drawing.Size(61, 36);
             this.picReadLR.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.picReadLR.TabIndex = 78;
             this.picReadLR.TabStop = false;

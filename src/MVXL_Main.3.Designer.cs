@@ -217,7 +217,7 @@ namespace MeterView_XL
             this.picImage1.Padding = new Padding(8);
             this.picImage1.Size = new Size(296, 65);
             this.picImage1.SizeMode = PictureBoxSizeMode.StretchImage;
-            this.picImage1.TabIndex = CMD_QUEUE_SIZE;
+            this.picImage1.TabIndex = 20;
             this.picImage1.TabStop = false;
             // 
             // picRead
@@ -316,7 +316,7 @@ namespace MeterView_XL
             this.txtPacCount.Location = new Point(1120, 58);
             this.txtPacCount.Margin = new Padding(2);
             this.txtPacCount.Name = "txtPacCount";
-            this.txtPacCount.Size = new Size(81, CMD_QUEUE_SIZE);
+            this.txtPacCount.Size = new Size(81, 20);
             this.txtPacCount.TabIndex = 21;
             this.txtPacCount.Click += new EventHandler(txtPacCount_Click);
             // 
@@ -359,7 +359,7 @@ namespace MeterView_XL
             // 
             this.picReadMeter.Location = new Point(26, 178);
             this.picReadMeter.Name = "picReadMeter";
-            this.picReadMeter.Size = new Size(80, CMD_QUEUE_SIZE);
+            this.picReadMeter.Size = new Size(80, 20);
             this.picReadMeter.SizeMode = PictureBoxSizeMode.StretchImage;
             this.picReadMeter.TabIndex = 15;
             this.picReadMeter.TabStop = false;
@@ -370,9 +370,9 @@ namespace MeterView_XL
             // 
             // picEdit
             // 
-            this.picEdit.Location = new Point(26, LOG_BLOC_SIZE);
+            this.picEdit.Location = new Point(26, 36);
             this.picEdit.Name = "picEdit";
-            this.picEdit.Size = new Size(80, CMD_QUEUE_SIZE);
+            this.picEdit.Size = new Size(80, 20);
             this.picEdit.SizeMode = PictureBoxSizeMode.StretchImage;
             this.picEdit.TabIndex = 12;
             this.picEdit.TabStop = false;
@@ -399,7 +399,7 @@ namespace MeterView_XL
             this.label5.ForeColor = Color.FromArgb(0, 82, 186);
             this.label5.Location = new Point(22, 116);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(84, CMD_QUEUE_SIZE);
+            this.label5.Size = new Size(84, 20);
             this.label5.TabIndex = 8;
             this.label5.Text = "meter type";
             // 
@@ -410,7 +410,7 @@ namespace MeterView_XL
             this.label4.ForeColor = Color.FromArgb(0, 82, 186);
             this.label4.Location = new Point(22, 12);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(87, CMD_QUEUE_SIZE);
+            this.label4.Size = new Size(87, 20);
             this.label4.TabIndex = 7;
             this.label4.Text = "connection";
             // 
@@ -518,7 +518,7 @@ namespace MeterView_XL
             this.txtMCmAValue.Location = new Point(77, 150);
             this.txtMCmAValue.Margin = new Padding(2);
             this.txtMCmAValue.Name = "txtMCmAValue";
-            this.txtMCmAValue.Size = new Size(51, CMD_QUEUE_SIZE);
+            this.txtMCmAValue.Size = new Size(51, 20);
             this.txtMCmAValue.TabIndex = 95;
             this.txtMCmAValue.KeyPress += new KeyPressEventHandler(txtMCmAValue_KeyPress);
             this.txtMCmAValue.Leave += new EventHandler(txtMCmAValue_Leave);
@@ -540,7 +540,7 @@ namespace MeterView_XL
             // 
             this.butMCAutoAll.AutoSize = true;
             this.butMCAutoAll.BackColor = SystemColors.ControlLight;
-            this.butMCAutoAll.Location = new Point(CMD_QUEUE_SIZE, 178);
+            this.butMCAutoAll.Location = new Point(20, 178);
             this.butMCAutoAll.Margin = new Padding(2);
             this.butMCAutoAll.Name = "butMCAutoAll";
             this.butMCAutoAll.Size = new Size(67, 23);
@@ -782,7 +782,7 @@ namespace MeterView_XL
             this.label246.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label246.Location = new Point(8, 87);
             this.label246.Name = "label246";
-            this.label246.Size = new Size(LOG_BLOC_SIZE, 16);
+            this.label246.Size = new Size(36, 16);
             this.label246.TabIndex = 82;
             this.label246.Text = "OC 2";
             // 
@@ -792,7 +792,7 @@ namespace MeterView_XL
             this.label245.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label245.Location = new Point(8, 70);
             this.label245.Name = "label245";
-            this.label245.Size = new Size(LOG_BLOC_SIZE, 16);
+            this.label245.Size = new Size(36, 16);
             this.label245.TabIndex = 81;
             this.label245.Text = "OC 1";
             // 
@@ -1003,7 +1003,7 @@ namespace MeterView_XL
             // chkResetMax
             // 
             this.chkResetMax.AutoSize = true;
-            this.chkResetMax.Location = new Point(8, LOG_BLOC_SIZE);
+            this.chkResetMax.Location = new Point(8, 36);
             this.chkResetMax.Margin = new Padding(2);
             this.chkResetMax.Name = "chkResetMax";
             this.chkResetMax.Size = new Size(71, 17);
@@ -1293,7 +1293,7 @@ namespace MeterView_XL
             this.label208.Font = new Font("Microsoft Sans Serif", 7.8F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label208.Location = new Point(98, 2);
             this.label208.Name = "label208";
-            this.label208.Size = new Size(CMD_QUEUE_SIZE, 13);
+            this.label208.Size = new Size(20, 13);
             this.label208.TabIndex = 91;
             this.label208.Text = "FT";
             // 

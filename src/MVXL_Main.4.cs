@@ -267,7 +267,7 @@ namespace MeterView_XL
 										break;
 
 									case HID_CMD_LIST.HCL_FACT_DEFS:
-										CommServ.send_command(LOG_BLOC_SIZE, null, 0);
+										CommServ.send_command(36, null, 0);
 										QueueState = PROC_QUEUE_STATES.PQ_WF_RESPONSE;
 										break;
 
@@ -555,15 +555,15 @@ namespace MeterView_XL
 									break;
 
 								case HID_CMD_LIST.HCL_FACT_DEFS:
-									// The command code sent was LOG_BLOC_SIZE, so the echo is
+									// The command code sent was 36, so the echo is
 									// compared against the same value.
-									if (CommServ.CmdResponse[1] == LOG_BLOC_SIZE)
+									if (CommServ.CmdResponse[1] == 36)
 									{
 										blank_meter_readings();
 										ShowStatus.show_status("Factory Defaults Restore Success", "Status", 2);
 
 										// Delay before attempting another transmission
-										QueueDelay = CMD_QUEUE_SIZE;
+										QueueDelay = 20;
 										FirstReadFlag = 2;
 										cmd_queue(HID_CMD_LIST.HCL_GET_ID);
 										cmd_queue(HID_CMD_LIST.HCL_TEST_PW);
@@ -640,7 +640,7 @@ namespace MeterView_XL
                                         ShowStatus.show_status("Model change successful", "Status", 2);
 
                                         // Delay before attempting another transmission
-                                        QueueDelay = CMD_QUEUE_SIZE;
+                                        QueueDelay = 20;
                                         FirstReadFlag = 2;
                                         cmd_queue(HID_CMD_LIST.HCL_GET_ID);
                                         cmd_queue(HID_CMD_LIST.HCL_TEST_PW);

@@ -121,7 +121,7 @@ public partial class MVXL_Main : Form
 		this.label130.Location = new System.Drawing.Point(80, 66);
 		this.label130.Name = "label130";
 		this.label130.Size = new System.Drawing.Size(24, 13);
-		this.label130.TabIndex = LOG_BLOC_SIZE;
+		this.label130.TabIndex = 36;
 		this.label130.Text = "sec";
 		this.label131.AutoSize = true;
 		this.label131.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -343,7 +343,7 @@ public partial class MVXL_Main : Form
 		this.cboROutFunction2.SelectionChangeCommitted += new System.EventHandler(cboROutFunction2_SelectionChangeCommitted);
 		this.lblROutFunction2.AutoSize = true;
 		this.lblROutFunction2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		this.lblROutFunction2.Location = new System.Drawing.Point(222, LOG_BLOC_SIZE);
+		this.lblROutFunction2.Location = new System.Drawing.Point(222, 36);
 		this.lblROutFunction2.Name = "lblROutFunction2";
 		this.lblROutFunction2.Size = new System.Drawing.Size(85, 16);
 		this.lblROutFunction2.TabIndex = 15;
@@ -361,7 +361,7 @@ public partial class MVXL_Main : Form
 		this.cboROutType2.SelectionChangeCommitted += new System.EventHandler(cboROutType2_SelectionChangeCommitted);
 		this.lblROutType2.AutoSize = true;
 		this.lblROutType2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		this.lblROutType2.Location = new System.Drawing.Point(22, LOG_BLOC_SIZE);
+		this.lblROutType2.Location = new System.Drawing.Point(22, 36);
 		this.lblROutType2.Name = "lblROutType2";
 		this.lblROutType2.Size = new System.Drawing.Size(72, 16);
 		this.lblROutType2.TabIndex = 12;
@@ -461,7 +461,7 @@ public partial class MVXL_Main : Form
 		this.label17.Text = "alarm clock - day && time";
 		this.lblROutFunction1.AutoSize = true;
 		this.lblROutFunction1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		this.lblROutFunction1.Location = new System.Drawing.Point(222, LOG_BLOC_SIZE);
+		this.lblROutFunction1.Location = new System.Drawing.Point(222, 36);
 		this.lblROutFunction1.Name = "lblROutFunction1";
 		this.lblROutFunction1.Size = new System.Drawing.Size(85, 16);
 		this.lblROutFunction1.TabIndex = 15;
@@ -568,7 +568,7 @@ public partial class MVXL_Main : Form
 		this.label168.Location = new System.Drawing.Point(0, 83);
 		this.label168.Name = "label168";
 		this.label168.Size = new System.Drawing.Size(77, 16);
-		this.label168.TabIndex = LOG_BLOC_SIZE;
+		this.label168.TabIndex = 36;
 		this.label168.Text = "batch delay";
 		this.txtBatchDelay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 		this.txtBatchDelay1.ForeColor = System.Drawing.Color.FromArgb(0, 82, 186);
@@ -728,7 +728,7 @@ public partial class MVXL_Main : Form
 		this.label120.Location = new System.Drawing.Point(80, 66);
 		this.label120.Name = "label120";
 		this.label120.Size = new System.Drawing.Size(24, 13);
-		this.label120.TabIndex = LOG_BLOC_SIZE;
+		this.label120.TabIndex = 36;
 		this.label120.Text = "sec";
 		this.label126.AutoSize = true;
 		this.label126.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
