@@ -1,4 +1,4 @@
-// Screen layout rows that set_control_state (ScrnSup.UpdateConfig.cs) applies to controls found by Name.
+// Screen layout rows that set_control_state (MVXL_Main.UpdateConfig.cs) applies to controls found by Name.
 namespace MeterView_XL
 {
     public class DispSets

@@ -1,451 +1,1064 @@
-using System;
-using System.Windows.Forms;
-using MeterView_XL.Properties;
-
 namespace MeterView_XL
 {
     partial class MVXL_Main
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
+        private void InitializeComponent()
         {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            this.components = new System.ComponentModel.Container();
+            this.panBottomStrip = new System.Windows.Forms.Panel();
+            this.panTabs = new System.Windows.Forms.Panel();
+            this.picSystemOn = new System.Windows.Forms.PictureBox();
+            this.picAdvanceOn = new System.Windows.Forms.PictureBox();
+            this.picRelayOn = new System.Windows.Forms.PictureBox();
+            this.pic420mAOn = new System.Windows.Forms.PictureBox();
+            this.picPulseOutOn = new System.Windows.Forms.PictureBox();
+            this.picDisplayOn = new System.Windows.Forms.PictureBox();
+            this.picKFactOn = new System.Windows.Forms.PictureBox();
+            this.picMSOn = new System.Windows.Forms.PictureBox();
+            this.panHeader = new System.Windows.Forms.Panel();
+            this.picAbout = new System.Windows.Forms.PictureBox();
+            this.picImage1 = new System.Windows.Forms.PictureBox();
+            this.picRead = new System.Windows.Forms.PictureBox();
+            this.picDisconnect = new System.Windows.Forms.PictureBox();
+            this.picLoad = new System.Windows.Forms.PictureBox();
+            this.picApply = new System.Windows.Forms.PictureBox();
+            this.picPrint = new System.Windows.Forms.PictureBox();
+            this.picSave = new System.Windows.Forms.PictureBox();
+            this.picConnection = new System.Windows.Forms.PictureBox();
+            this.txtPacCount = new System.Windows.Forms.TextBox();
+            this.picImage5 = new System.Windows.Forms.PictureBox();
+            this.lblCOName = new System.Windows.Forms.Label();
+            this.panIntroInfo = new System.Windows.Forms.Panel();
+            this.picReadMeter = new System.Windows.Forms.PictureBox();
+            this.picEdit = new System.Windows.Forms.PictureBox();
+            this.cboMeterType = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtPortStatus = new System.Windows.Forms.TextBox();
+            this.picImage2 = new System.Windows.Forms.PictureBox();
+            this.panMainScreen = new System.Windows.Forms.Panel();
+            this.panManualCtrl = new System.Windows.Forms.Panel();
+            this.txtMCmAValue = new System.Windows.Forms.TextBox();
+            this.butMCApply = new System.Windows.Forms.Button();
+            this.butMCAutoAll = new System.Windows.Forms.Button();
+            this.radMCmAAuto = new System.Windows.Forms.RadioButton();
+            this.label254 = new System.Windows.Forms.Label();
+            this.panel13 = new System.Windows.Forms.Panel();
+            this.radMCRly2Auto = new System.Windows.Forms.RadioButton();
+            this.radMCRly2Off = new System.Windows.Forms.RadioButton();
+            this.radMCRly2On = new System.Windows.Forms.RadioButton();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.radMCRly1Auto = new System.Windows.Forms.RadioButton();
+            this.radMCRly1Off = new System.Windows.Forms.RadioButton();
+            this.radMCRly1On = new System.Windows.Forms.RadioButton();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.radMCOC2Auto = new System.Windows.Forms.RadioButton();
+            this.radMCOC2Off = new System.Windows.Forms.RadioButton();
+            this.radMCOC2On = new System.Windows.Forms.RadioButton();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.radMCOC1Auto = new System.Windows.Forms.RadioButton();
+            this.radMCOC1Off = new System.Windows.Forms.RadioButton();
+            this.radMCOC1On = new System.Windows.Forms.RadioButton();
+            this.label253 = new System.Windows.Forms.Label();
+            this.label252 = new System.Windows.Forms.Label();
+            this.label251 = new System.Windows.Forms.Label();
+            this.label246 = new System.Windows.Forms.Label();
+            this.label245 = new System.Windows.Forms.Label();
+            this.label244 = new System.Windows.Forms.Label();
+            this.label243 = new System.Windows.Forms.Label();
+            this.label108 = new System.Windows.Forms.Label();
+            this.label105 = new System.Windows.Forms.Label();
+            this.label80 = new System.Windows.Forms.Label();
+            this.label50 = new System.Windows.Forms.Label();
+            this.butMCClose = new System.Windows.Forms.Button();
+            this.panMainReset = new System.Windows.Forms.Panel();
+            this.panTotalResetBut = new System.Windows.Forms.Panel();
+            this.chkResetGT = new System.Windows.Forms.CheckBox();
+            this.chkResetTotal = new System.Windows.Forms.CheckBox();
+            this.picResetGTotal = new System.Windows.Forms.PictureBox();
+            this.picResetTotal = new System.Windows.Forms.PictureBox();
+            this.picResetMin = new System.Windows.Forms.PictureBox();
+            this.picResetMax = new System.Windows.Forms.PictureBox();
+            this.butResetClose = new System.Windows.Forms.Button();
+            this.chkResetMin = new System.Windows.Forms.CheckBox();
+            this.chkResetMax = new System.Windows.Forms.CheckBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.picManCtrl = new System.Windows.Forms.PictureBox();
+            this.panPCLogSetup = new System.Windows.Forms.Panel();
+            this.butLogSetCancel = new System.Windows.Forms.Button();
+            this.panPCLogFields = new System.Windows.Forms.Panel();
+            this.chkLogRLRunTime = new System.Windows.Forms.CheckBox();
+            this.label225 = new System.Windows.Forms.Label();
+            this.chkLogOCRLState = new System.Windows.Forms.CheckBox();
+            this.txtPCLogFileName = new System.Windows.Forms.TextBox();
+            this.chkLogMaxMin = new System.Windows.Forms.CheckBox();
+            this.butSaveAs = new System.Windows.Forms.Button();
+            this.chkLogGTotal = new System.Windows.Forms.CheckBox();
+            this.dtpPCLogInterval = new System.Windows.Forms.DateTimePicker();
+            this.chkLogTotal = new System.Windows.Forms.CheckBox();
+            this.label226 = new System.Windows.Forms.Label();
+            this.chkLogRate = new System.Windows.Forms.CheckBox();
+            this.butLogSetSave = new System.Windows.Forms.Button();
+            this.label59 = new System.Windows.Forms.Label();
+            this.panMeterTime = new System.Windows.Forms.Panel();
+            this.label214 = new System.Windows.Forms.Label();
+            this.lblTimeIn = new System.Windows.Forms.Label();
+            this.panMeterValues = new System.Windows.Forms.Panel();
+            this.panTopFeet = new System.Windows.Forms.Panel();
+            this.label208 = new System.Windows.Forms.Label();
+            this.panel21 = new System.Windows.Forms.Panel();
+            this.txtInch = new System.Windows.Forms.TextBox();
+            this.panDash = new System.Windows.Forms.Panel();
+            this.lblNumerator = new System.Windows.Forms.Label();
+            this.lblDenominator = new System.Windows.Forms.Label();
+            this.label209 = new System.Windows.Forms.Label();
+            this.txtFeet = new System.Windows.Forms.TextBox();
+            this.txtBottomDisplay = new System.Windows.Forms.TextBox();
+            this.txtTopDisplay = new System.Windows.Forms.TextBox();
+            this.panBarGraph = new System.Windows.Forms.Panel();
+            this.panel11 = new System.Windows.Forms.Panel();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.panel9 = new System.Windows.Forms.Panel();
+            this.lblBGValue = new System.Windows.Forms.Label();
+            this.panBGMax = new System.Windows.Forms.Panel();
+            this.panBGValue = new System.Windows.Forms.Panel();
+            this.panRelayInfo = new System.Windows.Forms.Panel();
+            this.butCloseRelayInfo = new System.Windows.Forms.Button();
+            this.panel12 = new System.Windows.Forms.Panel();
+            this.picClearR1 = new System.Windows.Forms.PictureBox();
+            this.lblCyclesR2 = new System.Windows.Forms.Label();
+            this.lblRunTimeR2 = new System.Windows.Forms.Label();
+            this.lblCyclesR1 = new System.Windows.Forms.Label();
+            this.lblRunTimeR1 = new System.Windows.Forms.Label();
+            this.label206 = new System.Windows.Forms.Label();
+            this.label205 = new System.Windows.Forms.Label();
+            this.label204 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.picRelayInfo = new System.Windows.Forms.PictureBox();
+            this.panReadings = new System.Windows.Forms.Panel();
+            this.picMainReset = new System.Windows.Forms.PictureBox();
+            this.picMainEdit = new System.Windows.Forms.PictureBox();
+            this.panReadingLabelEdit = new System.Windows.Forms.Panel();
+            this.label190 = new System.Windows.Forms.Label();
+            this.lblKFactLabel = new System.Windows.Forms.Label();
+            this.label189 = new System.Windows.Forms.Label();
+            this.label186 = new System.Windows.Forms.Label();
+            this.lblLabel4 = new System.Windows.Forms.Label();
+            this.lblLabel3 = new System.Windows.Forms.Label();
+            this.lblLabel2 = new System.Windows.Forms.Label();
+            this.label181 = new System.Windows.Forms.Label();
+            this.butSaveEdit = new System.Windows.Forms.Button();
+            this.butCancelEdit = new System.Windows.Forms.Button();
+            this.label13 = new System.Windows.Forms.Label();
+            this.panMainLogState = new System.Windows.Forms.Panel();
+            this.label61 = new System.Windows.Forms.Label();
+            this.picSetup = new System.Windows.Forms.PictureBox();
+            this.lblLogMode = new System.Windows.Forms.Label();
+            this.butStopLog = new System.Windows.Forms.Button();
+            this.butStartLog = new System.Windows.Forms.Button();
+            this.lblMAOut = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.lblRelay_2 = new System.Windows.Forms.Label();
+            this.label58 = new System.Windows.Forms.Label();
+            this.lblRelay_1 = new System.Windows.Forms.Label();
+            this.label60 = new System.Windows.Forms.Label();
+            this.lblOpenCollect_2 = new System.Windows.Forms.Label();
+            this.label51 = new System.Windows.Forms.Label();
+            this.lblOpenCollect_1 = new System.Windows.Forms.Label();
+            this.label53 = new System.Windows.Forms.Label();
+            this.picClockStat = new System.Windows.Forms.PictureBox();
+            this.lblPasswordState = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.lblMAIn = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label29 = new System.Windows.Forms.Label();
+            this.lblModelNumber = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.picMeter = new System.Windows.Forms.PictureBox();
+            this.lblMUpdate = new System.Windows.Forms.Label();
+            this.lblPwrStat = new System.Windows.Forms.Label();
+            this.lblPulseStat = new System.Windows.Forms.Label();
+            this.lblLogStat = new System.Windows.Forms.Label();
+            this.picPwrStat = new System.Windows.Forms.PictureBox();
+            this.picPulseStat = new System.Windows.Forms.PictureBox();
+            this.picLogStat = new System.Windows.Forms.PictureBox();
+            this.panKFactScreen = new System.Windows.Forms.Panel();
+            this.panKFact = new System.Windows.Forms.Panel();
+            this.lblKFactUnits = new System.Windows.Forms.Label();
+            this.txtKFactor = new System.Windows.Forms.TextBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.label34 = new System.Windows.Forms.Label();
+            this.cboKFactUnit = new System.Windows.Forms.ComboBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.panScale4 = new System.Windows.Forms.Panel();
+            this.cboPV2FamDum = new System.Windows.Forms.ComboBox();
+            this.panPV2Grid = new System.Windows.Forms.Panel();
+            this.label127 = new System.Windows.Forms.Label();
+            this.picImport2 = new System.Windows.Forms.PictureBox();
+            this.picExport2 = new System.Windows.Forms.PictureBox();
+            this.dgvPV2Scale = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.panPV2RHT = new System.Windows.Forms.Panel();
+            this.label182 = new System.Windows.Forms.Label();
+            this.lblCapUnits = new System.Windows.Forms.Label();
+            this.txtRHTLength = new System.Windows.Forms.TextBox();
+            this.txtRHTCapacity = new System.Windows.Forms.TextBox();
+            this.label178 = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.txtRHTDiameter = new System.Windows.Forms.TextBox();
+            this.label177 = new System.Windows.Forms.Label();
+            this.panPV2UnitName = new System.Windows.Forms.Panel();
+            this.txtPV2UnitName = new System.Windows.Forms.TextBox();
+            this.label207 = new System.Windows.Forms.Label();
+            this.cboPV2UnitsFamily = new System.Windows.Forms.ComboBox();
+            this.cboPV2ScaleTimeBase = new System.Windows.Forms.ComboBox();
+            this.lblPV2ScaleTB = new System.Windows.Forms.Label();
+            this.lblPV2UnitsFamily = new System.Windows.Forms.Label();
+            this.panPV2ScalePoints = new System.Windows.Forms.Panel();
+            this.label174 = new System.Windows.Forms.Label();
+            this.cboPV2NumPoints = new System.Windows.Forms.ComboBox();
+            this.cboPV2Source = new System.Windows.Forms.ComboBox();
+            this.label169 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.cboPV2ScaleFunc = new System.Windows.Forms.ComboBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.cboPV2ScaleUnits = new System.Windows.Forms.ComboBox();
+            this.lblPV2ScaleUnits = new System.Windows.Forms.Label();
+            this.radSelScale4 = new System.Windows.Forms.RadioButton();
+            this.lblScale4 = new System.Windows.Forms.Label();
+            this.label37 = new System.Windows.Forms.Label();
+            this.radSelScale = new System.Windows.Forms.RadioButton();
+            this.panScale3 = new System.Windows.Forms.Panel();
+            this.panUnitName = new System.Windows.Forms.Panel();
+            this.txtUnitName = new System.Windows.Forms.TextBox();
+            this.label210 = new System.Windows.Forms.Label();
+            this.panScaleExpo = new System.Windows.Forms.Panel();
+            this.txtScaleExpo = new System.Windows.Forms.TextBox();
+            this.label172 = new System.Windows.Forms.Label();
+            this.panScalePoints = new System.Windows.Forms.Panel();
+            this.cboNumPoints = new System.Windows.Forms.ComboBox();
+            this.lblNumPoints = new System.Windows.Forms.Label();
+            this.cboUnitsFamily = new System.Windows.Forms.ComboBox();
+            this.lblUnitsFamily = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.cboScaleFunc = new System.Windows.Forms.ComboBox();
+            this.lblScaleFunc = new System.Windows.Forms.Label();
+            this.cboScaleUnits = new System.Windows.Forms.ComboBox();
+            this.cboScaleTimeBase = new System.Windows.Forms.ComboBox();
+            this.lblScaleUnits = new System.Windows.Forms.Label();
+            this.dgvScaleData = new System.Windows.Forms.DataGridView();
+            this.Pt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Input = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Display = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lblScaleTB = new System.Windows.Forms.Label();
+            this.picExport = new System.Windows.Forms.PictureBox();
+            this.picImport = new System.Windows.Forms.PictureBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.radSelKFact = new System.Windows.Forms.RadioButton();
+            this.lblScale = new System.Windows.Forms.Label();
+            this.lblKFact = new System.Windows.Forms.Label();
+            this.panInput = new System.Windows.Forms.Panel();
+            this.panInputTotal = new System.Windows.Forms.Panel();
+            this.radTotalDisable = new System.Windows.Forms.RadioButton();
+            this.radTotalEnable = new System.Windows.Forms.RadioButton();
+            this.label20 = new System.Windows.Forms.Label();
+            this.panGateSettings = new System.Windows.Forms.Panel();
+            this.label212 = new System.Windows.Forms.Label();
+            this.txtHighGate = new System.Windows.Forms.TextBox();
+            this.label213 = new System.Windows.Forms.Label();
+            this.label188 = new System.Windows.Forms.Label();
+            this.txtLowGate = new System.Windows.Forms.TextBox();
+            this.label187 = new System.Windows.Forms.Label();
+            this.panDualScale = new System.Windows.Forms.Panel();
+            this.radDualScaleDisable = new System.Windows.Forms.RadioButton();
+            this.radDualScaleEnable = new System.Windows.Forms.RadioButton();
+            this.label63 = new System.Windows.Forms.Label();
+            this.cboInputType = new System.Windows.Forms.ComboBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.lblKFactSource = new System.Windows.Forms.Label();
+            this.txtScaleDummy = new System.Windows.Forms.TextBox();
+            this.panDisplayScreen = new System.Windows.Forms.Panel();
+            this.panTagUnitTime = new System.Windows.Forms.Panel();
+            this.cboTopTT2 = new System.Windows.Forms.ComboBox();
+            this.label74 = new System.Windows.Forms.Label();
+            this.label180 = new System.Windows.Forms.Label();
+            this.cboTopTT1 = new System.Windows.Forms.ComboBox();
+            this.txtTopCustTag = new System.Windows.Forms.TextBox();
+            this.label73 = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
+            this.panDispPV2 = new System.Windows.Forms.Panel();
+            this.lblTimeSlash2 = new System.Windows.Forms.Label();
+            this.cboDispPV2Time = new System.Windows.Forms.ComboBox();
+            this.lblPV2DispRateCustUnits = new System.Windows.Forms.Label();
+            this.txtPV2DispRateConvFactor = new System.Windows.Forms.TextBox();
+            this.lblPV2DispRateConvFactor = new System.Windows.Forms.Label();
+            this.txtDispPV2Name = new System.Windows.Forms.TextBox();
+            this.lblDispPV2Name = new System.Windows.Forms.Label();
+            this.cboPV2DP = new System.Windows.Forms.ComboBox();
+            this.label179 = new System.Windows.Forms.Label();
+            this.cboDispPV2Units = new System.Windows.Forms.ComboBox();
+            this.label184 = new System.Windows.Forms.Label();
+            this.label185 = new System.Windows.Forms.Label();
+            this.panBacklight = new System.Windows.Forms.Panel();
+            this.panLCDSleep = new System.Windows.Forms.Panel();
+            this.label223 = new System.Windows.Forms.Label();
+            this.cboLCDOnTime = new System.Windows.Forms.ComboBox();
+            this.label222 = new System.Windows.Forms.Label();
+            this.cboBackLight = new System.Windows.Forms.ComboBox();
+            this.lblBackLight = new System.Windows.Forms.Label();
+            this.picBacklight = new System.Windows.Forms.PictureBox();
+            this.label163 = new System.Windows.Forms.Label();
+            this.lblDispSource = new System.Windows.Forms.Label();
+            this.label49 = new System.Windows.Forms.Label();
+            this.panDispBG = new System.Windows.Forms.Panel();
+            this.txtBGScale100 = new System.Windows.Forms.TextBox();
+            this.label79 = new System.Windows.Forms.Label();
+            this.txtBGScale0 = new System.Windows.Forms.TextBox();
+            this.label78 = new System.Windows.Forms.Label();
+            this.cboBGSource = new System.Windows.Forms.ComboBox();
+            this.label76 = new System.Windows.Forms.Label();
+            this.label47 = new System.Windows.Forms.Label();
+            this.panDispGrandTotal = new System.Windows.Forms.Panel();
+            this.cboGTotalX = new System.Windows.Forms.ComboBox();
+            this.cboDispGTotalUnits = new System.Windows.Forms.ComboBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.cboGTotalDP = new System.Windows.Forms.ComboBox();
+            this.label66 = new System.Windows.Forms.Label();
+            this.lblDispGTotalCustUnits = new System.Windows.Forms.Label();
+            this.txtDispGTotalConvFactor = new System.Windows.Forms.TextBox();
+            this.lblDispGTotalConvFactor = new System.Windows.Forms.Label();
+            this.txtDispGTotalName = new System.Windows.Forms.TextBox();
+            this.lblDispGTotalName = new System.Windows.Forms.Label();
+            this.label62 = new System.Windows.Forms.Label();
+            this.panDispGTotal = new System.Windows.Forms.Label();
+            this.panDispTotal = new System.Windows.Forms.Panel();
+            this.cboTotalX = new System.Windows.Forms.ComboBox();
+            this.cboDispTotalUnits = new System.Windows.Forms.ComboBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.cboTotalDP = new System.Windows.Forms.ComboBox();
+            this.label67 = new System.Windows.Forms.Label();
+            this.lblDispTotalCustUnits = new System.Windows.Forms.Label();
+            this.txtDispTotalConvFactor = new System.Windows.Forms.TextBox();
+            this.lblDispTotalConvFactor = new System.Windows.Forms.Label();
+            this.txtDispTotalName = new System.Windows.Forms.TextBox();
+            this.lblDispTotalName = new System.Windows.Forms.Label();
+            this.label57 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.panDispUpper = new System.Windows.Forms.Panel();
+            this.cboUpperDisp = new System.Windows.Forms.ComboBox();
+            this.label40 = new System.Windows.Forms.Label();
+            this.panDispLower = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.radCommasOff = new System.Windows.Forms.RadioButton();
+            this.radCommasOn = new System.Windows.Forms.RadioButton();
+            this.label75 = new System.Windows.Forms.Label();
+            this.cboLowerDisp = new System.Windows.Forms.ComboBox();
+            this.label45 = new System.Windows.Forms.Label();
+            this.panDispRate = new System.Windows.Forms.Panel();
+            this.cboRateDP = new System.Windows.Forms.ComboBox();
+            this.label69 = new System.Windows.Forms.Label();
+            this.lblTimeSlash = new System.Windows.Forms.Label();
+            this.lblDispRateCustUnits = new System.Windows.Forms.Label();
+            this.txtDispRateConvFactor = new System.Windows.Forms.TextBox();
+            this.lblDispRateConvFactor = new System.Windows.Forms.Label();
+            this.txtDispRateName = new System.Windows.Forms.TextBox();
+            this.lblDispRateName = new System.Windows.Forms.Label();
+            this.cboDispRateUnits = new System.Windows.Forms.ComboBox();
+            this.label48 = new System.Windows.Forms.Label();
+            this.cboDispRateTime = new System.Windows.Forms.ComboBox();
+            this.lblRateDisp = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.panPulseOutScreen = new System.Windows.Forms.Panel();
+            this.lblPOSource = new System.Windows.Forms.Label();
+            this.label44 = new System.Windows.Forms.Label();
+            this.panPOut2 = new System.Windows.Forms.Panel();
+            this.panOC2Timer = new System.Windows.Forms.Panel();
+            this.panOC2OffTimer = new System.Windows.Forms.Panel();
+            this.label247 = new System.Windows.Forms.Label();
+            this.label248 = new System.Windows.Forms.Label();
+            this.txtPOutTimerOff2 = new System.Windows.Forms.TextBox();
+            this.panOC2OnTimer = new System.Windows.Forms.Panel();
+            this.label249 = new System.Windows.Forms.Label();
+            this.label250 = new System.Windows.Forms.Label();
+            this.txtPOutTimerOn2 = new System.Windows.Forms.TextBox();
+            this.panOC2Manual = new System.Windows.Forms.Panel();
+            this.radPOutManOff2 = new System.Windows.Forms.RadioButton();
+            this.radPOutManOn2 = new System.Windows.Forms.RadioButton();
+            this.panOC2Interval = new System.Windows.Forms.Panel();
+            this.label239 = new System.Windows.Forms.Label();
+            this.label240 = new System.Windows.Forms.Label();
+            this.label158 = new System.Windows.Forms.Label();
+            this.panOC2Clock = new System.Windows.Forms.Panel();
+            this.label235 = new System.Windows.Forms.Label();
+            this.label236 = new System.Windows.Forms.Label();
+            this.label122 = new System.Windows.Forms.Label();
+            this.panPOut2ResetAction = new System.Windows.Forms.Panel();
+            this.label77 = new System.Windows.Forms.Label();
+            this.cboPOutResetAction2 = new System.Windows.Forms.ComboBox();
+            this.panOC2CountFactor = new System.Windows.Forms.Panel();
+            this.lblPOutCount2 = new System.Windows.Forms.Label();
+            this.txtPOutCount2 = new System.Windows.Forms.TextBox();
+            this.lblOC2CountU = new System.Windows.Forms.Label();
+            this.panOC2AlarmFlags = new System.Windows.Forms.Panel();
+            this.label113 = new System.Windows.Forms.Label();
+            this.chkPOutFailSafe2 = new System.Windows.Forms.CheckBox();
+            this.chkPOutADRed2 = new System.Windows.Forms.CheckBox();
+            this.chkPOutADFlash2 = new System.Windows.Forms.CheckBox();
+            this.panOC2Delay = new System.Windows.Forms.Panel();
+            this.txtPOutOnDelay2 = new System.Windows.Forms.TextBox();
+            this.lblPOutOnDelayU2 = new System.Windows.Forms.Label();
+            this.txtPOutOffDelay2 = new System.Windows.Forms.TextBox();
+            this.lblPOutOffDelayU2 = new System.Windows.Forms.Label();
+            this.lblPOutOffDelay2 = new System.Windows.Forms.Label();
+            this.lblPOutOnDelay2 = new System.Windows.Forms.Label();
+            this.panOC2Alarm = new System.Windows.Forms.Panel();
+            this.lblPOutSet2 = new System.Windows.Forms.Label();
+            this.txtPOutSet2 = new System.Windows.Forms.TextBox();
+            this.lblPOutReset2 = new System.Windows.Forms.Label();
+            this.txtPOutReset2 = new System.Windows.Forms.TextBox();
+            this.lblPOutResetU2 = new System.Windows.Forms.Label();
+            this.lblPOutSetU2 = new System.Windows.Forms.Label();
+            this.txtPOutMessage2 = new System.Windows.Forms.TextBox();
+            this.lblPOutMessage2 = new System.Windows.Forms.Label();
+            this.chkPOutMessage2 = new System.Windows.Forms.CheckBox();
+            this.cboPOutFunction2 = new System.Windows.Forms.ComboBox();
+            this.lblPOutFunction2 = new System.Windows.Forms.Label();
+            this.cboPOutType2 = new System.Windows.Forms.ComboBox();
+            this.label98 = new System.Windows.Forms.Label();
+            this.cboPOutAlarm2 = new System.Windows.Forms.ComboBox();
+            this.label99 = new System.Windows.Forms.Label();
+            this.panPOut1 = new System.Windows.Forms.Panel();
+            this.panOC1Timer = new System.Windows.Forms.Panel();
+            this.panOC1OffTimer = new System.Windows.Forms.Panel();
+            this.txtPOutTimerOff1 = new System.Windows.Forms.TextBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.panOC1OnTimer = new System.Windows.Forms.Panel();
+            this.label46 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.txtPOutTimerOn1 = new System.Windows.Forms.TextBox();
+            this.panOC1Delay = new System.Windows.Forms.Panel();
+            this.txtPOutOffDelay1 = new System.Windows.Forms.TextBox();
+            this.lblPOutOffDelayU1 = new System.Windows.Forms.Label();
+            this.lblPOutOnDelayU1 = new System.Windows.Forms.Label();
+            this.lblPOutOffDelay1 = new System.Windows.Forms.Label();
+            this.lblPOutOnDelay1 = new System.Windows.Forms.Label();
+            this.txtPOutOnDelay1 = new System.Windows.Forms.TextBox();
+            this.panOC1Alarm = new System.Windows.Forms.Panel();
+            this.lblPOutSet1 = new System.Windows.Forms.Label();
+            this.txtPOutSet1 = new System.Windows.Forms.TextBox();
+            this.lblPOutReset1 = new System.Windows.Forms.Label();
+            this.txtPOutReset1 = new System.Windows.Forms.TextBox();
+            this.lblPOutSetU1 = new System.Windows.Forms.Label();
+            this.lblPOutResetU1 = new System.Windows.Forms.Label();
+            this.panOC1Manual = new System.Windows.Forms.Panel();
+            this.radPOutManOff1 = new System.Windows.Forms.RadioButton();
+            this.radPOutManOn1 = new System.Windows.Forms.RadioButton();
+            this.panOC1Interval = new System.Windows.Forms.Panel();
+            this.label237 = new System.Windows.Forms.Label();
+            this.label238 = new System.Windows.Forms.Label();
+            this.label137 = new System.Windows.Forms.Label();
+            this.panOC1Clock = new System.Windows.Forms.Panel();
+            this.label233 = new System.Windows.Forms.Label();
+            this.label234 = new System.Windows.Forms.Label();
+            this.label106 = new System.Windows.Forms.Label();
+            this.panPOut1ResetAction = new System.Windows.Forms.Panel();
+            this.label43 = new System.Windows.Forms.Label();
+            this.cboPOutResetAction1 = new System.Windows.Forms.ComboBox();
+            this.panOC1CountFactor = new System.Windows.Forms.Panel();
+            this.txtPOutCount1 = new System.Windows.Forms.TextBox();
+            this.lblPOutCount1 = new System.Windows.Forms.Label();
+            this.lblOC1CountU = new System.Windows.Forms.Label();
+            this.panOC1AlarmFlags = new System.Windows.Forms.Panel();
+            this.label109 = new System.Windows.Forms.Label();
+            this.chkPOutADRed1 = new System.Windows.Forms.CheckBox();
+            this.chkPOutFailSafe1 = new System.Windows.Forms.CheckBox();
+            this.chkPOutADFlash1 = new System.Windows.Forms.CheckBox();
+            this.txtPOutMessage1 = new System.Windows.Forms.TextBox();
+            this.lblPOutMessage1 = new System.Windows.Forms.Label();
+            this.chkPOutMessage1 = new System.Windows.Forms.CheckBox();
+            this.cboPOutFunction1 = new System.Windows.Forms.ComboBox();
+            this.lblPOutFunction1 = new System.Windows.Forms.Label();
+            this.cboPOutType1 = new System.Windows.Forms.ComboBox();
+            this.label68 = new System.Windows.Forms.Label();
+            this.cboPOutAlarm1 = new System.Windows.Forms.ComboBox();
+            this.label70 = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.panRelayOutScreen = new System.Windows.Forms.Panel();
+            this.panRelayOut2 = new System.Windows.Forms.Panel();
+            this.panRly2Manual = new System.Windows.Forms.Panel();
+            this.radROutManOff2 = new System.Windows.Forms.RadioButton();
+            this.radROutManOn2 = new System.Windows.Forms.RadioButton();
+            this.panRly2Interval = new System.Windows.Forms.Panel();
+            this.label241 = new System.Windows.Forms.Label();
+            this.label242 = new System.Windows.Forms.Label();
+            this.label183 = new System.Windows.Forms.Label();
+            this.panRly2Clock = new System.Windows.Forms.Panel();
+            this.label231 = new System.Windows.Forms.Label();
+            this.label232 = new System.Windows.Forms.Label();
+            this.label64 = new System.Windows.Forms.Label();
+            this.panBatchCount2 = new System.Windows.Forms.Panel();
+            this.radRlyBatchPreset2 = new System.Windows.Forms.RadioButton();
+            this.radRlyBatchPreclose2 = new System.Windows.Forms.RadioButton();
+            this.panRly2Sample = new System.Windows.Forms.Panel();
+            this.lblRly2SCU = new System.Windows.Forms.Label();
+            this.label157 = new System.Windows.Forms.Label();
+            this.label159 = new System.Windows.Forms.Label();
+            this.txtRly2SampleTime = new System.Windows.Forms.TextBox();
+            this.label160 = new System.Windows.Forms.Label();
+            this.txtRly2SampleCount = new System.Windows.Forms.TextBox();
+            this.label165 = new System.Windows.Forms.Label();
+            this.cboRly2SampleMode = new System.Windows.Forms.ComboBox();
+            this.panRly2Batch = new System.Windows.Forms.Panel();
+            this.lblPresetU2 = new System.Windows.Forms.Label();
+            this.lblRlyPreclose2 = new System.Windows.Forms.Label();
+            this.txtRlyPreclose2 = new System.Windows.Forms.TextBox();
+            this.panRly2PumpCtrl = new System.Windows.Forms.Panel();
+            this.radROutPCAlt2 = new System.Windows.Forms.RadioButton();
+            this.radROutPCOn2 = new System.Windows.Forms.RadioButton();
+            this.lblROutPumpC2 = new System.Windows.Forms.Label();
+            this.panRly2AlarmFlags = new System.Windows.Forms.Panel();
+            this.chkROutADRed2 = new System.Windows.Forms.CheckBox();
+            this.chkROutADFlash2 = new System.Windows.Forms.CheckBox();
+            this.label146 = new System.Windows.Forms.Label();
+            this.chkROutFailsafe2 = new System.Windows.Forms.CheckBox();
+            this.panRly2Delay = new System.Windows.Forms.Panel();
+            this.txtROutOffDelay2 = new System.Windows.Forms.TextBox();
+            this.label130 = new System.Windows.Forms.Label();
+            this.label131 = new System.Windows.Forms.Label();
+            this.label132 = new System.Windows.Forms.Label();
+            this.label133 = new System.Windows.Forms.Label();
+            this.txtROutOnDelay2 = new System.Windows.Forms.TextBox();
+            this.panRly2Alarm = new System.Windows.Forms.Panel();
+            this.lblROutSet2 = new System.Windows.Forms.Label();
+            this.txtROutSet2 = new System.Windows.Forms.TextBox();
+            this.lblROutReset2 = new System.Windows.Forms.Label();
+            this.txtROutReset2 = new System.Windows.Forms.TextBox();
+            this.lblROutResetU2 = new System.Windows.Forms.Label();
+            this.lblROutSetU2 = new System.Windows.Forms.Label();
+            this.panRly2Timer = new System.Windows.Forms.Panel();
+            this.label141 = new System.Windows.Forms.Label();
+            this.label142 = new System.Windows.Forms.Label();
+            this.txtROutTimerOn2 = new System.Windows.Forms.TextBox();
+            this.label144 = new System.Windows.Forms.Label();
+            this.txtROutTimerOff2 = new System.Windows.Forms.TextBox();
+            this.label143 = new System.Windows.Forms.Label();
+            this.lblBatchFunc2 = new System.Windows.Forms.Label();
+            this.panRly2ResetAction = new System.Windows.Forms.Panel();
+            this.label42 = new System.Windows.Forms.Label();
+            this.cboROutResetAction2 = new System.Windows.Forms.ComboBox();
+            this.lblPumpFunc2 = new System.Windows.Forms.Label();
+            this.txtROutMessage2 = new System.Windows.Forms.TextBox();
+            this.lblROutMessage2 = new System.Windows.Forms.Label();
+            this.chkROutMessage2 = new System.Windows.Forms.CheckBox();
+            this.cboROutFunction2 = new System.Windows.Forms.ComboBox();
+            this.lblROutFunction2 = new System.Windows.Forms.Label();
+            this.cboROutType2 = new System.Windows.Forms.ComboBox();
+            this.lblROutType2 = new System.Windows.Forms.Label();
+            this.cboROutAlarm2 = new System.Windows.Forms.ComboBox();
+            this.label107 = new System.Windows.Forms.Label();
+            this.label81 = new System.Windows.Forms.Label();
+            this.label82 = new System.Windows.Forms.Label();
+            this.panRelayOut1 = new System.Windows.Forms.Panel();
+            this.panRly1Clock = new System.Windows.Forms.Panel();
+            this.label230 = new System.Windows.Forms.Label();
+            this.label229 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.lblROutFunction1 = new System.Windows.Forms.Label();
+            this.panRly1Manual = new System.Windows.Forms.Panel();
+            this.radROutManOff1 = new System.Windows.Forms.RadioButton();
+            this.radROutManOn1 = new System.Windows.Forms.RadioButton();
+            this.panRly1Batch = new System.Windows.Forms.Panel();
+            this.lblMaxPresetU1 = new System.Windows.Forms.Label();
+            this.label173 = new System.Windows.Forms.Label();
+            this.txtRlyMaxPreset1 = new System.Windows.Forms.TextBox();
+            this.lblPresetU1 = new System.Windows.Forms.Label();
+            this.label170 = new System.Windows.Forms.Label();
+            this.txtRlyPreset1 = new System.Windows.Forms.TextBox();
+            this.label167 = new System.Windows.Forms.Label();
+            this.label168 = new System.Windows.Forms.Label();
+            this.txtBatchDelay1 = new System.Windows.Forms.TextBox();
+            this.panRly1Sample = new System.Windows.Forms.Panel();
+            this.lblRly1SCU = new System.Windows.Forms.Label();
+            this.label154 = new System.Windows.Forms.Label();
+            this.label151 = new System.Windows.Forms.Label();
+            this.txtRly1SampleTime = new System.Windows.Forms.TextBox();
+            this.label148 = new System.Windows.Forms.Label();
+            this.txtRly1SampleCount = new System.Windows.Forms.TextBox();
+            this.label147 = new System.Windows.Forms.Label();
+            this.cboRly1SampleMode = new System.Windows.Forms.ComboBox();
+            this.panRly1AlarmFlags = new System.Windows.Forms.Panel();
+            this.chkROutADRed1 = new System.Windows.Forms.CheckBox();
+            this.chkROutADFlash1 = new System.Windows.Forms.CheckBox();
+            this.chkROutFailsafe1 = new System.Windows.Forms.CheckBox();
+            this.label145 = new System.Windows.Forms.Label();
+            this.panRly1Delay = new System.Windows.Forms.Panel();
+            this.txtROutOffDelay1 = new System.Windows.Forms.TextBox();
+            this.label120 = new System.Windows.Forms.Label();
+            this.label126 = new System.Windows.Forms.Label();
+            this.label128 = new System.Windows.Forms.Label();
+            this.label129 = new System.Windows.Forms.Label();
+            this.txtROutOnDelay1 = new System.Windows.Forms.TextBox();
+            this.panRly1Interval = new System.Windows.Forms.Panel();
+            this.label228 = new System.Windows.Forms.Label();
+            this.label227 = new System.Windows.Forms.Label();
+            this.label161 = new System.Windows.Forms.Label();
+            this.panBatchCount1 = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.radRlyBatchManual1 = new System.Windows.Forms.RadioButton();
+            this.radRlyBatchAuto1 = new System.Windows.Forms.RadioButton();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.radRlyBatchDown1 = new System.Windows.Forms.RadioButton();
+            this.radRlyBatchUp1 = new System.Windows.Forms.RadioButton();
+            this.panRly1Timer = new System.Windows.Forms.Panel();
+            this.label136 = new System.Windows.Forms.Label();
+            this.label138 = new System.Windows.Forms.Label();
+            this.txtROutTimerOn1 = new System.Windows.Forms.TextBox();
+            this.label140 = new System.Windows.Forms.Label();
+            this.txtROutTimerOff1 = new System.Windows.Forms.TextBox();
+            this.label139 = new System.Windows.Forms.Label();
+            this.panRly1PumpCtrl = new System.Windows.Forms.Panel();
+            this.lblROutPumpC1 = new System.Windows.Forms.Label();
+            this.radROutPCAlt1 = new System.Windows.Forms.RadioButton();
+            this.radROutPCOn1 = new System.Windows.Forms.RadioButton();
+            this.panRly1Alarm = new System.Windows.Forms.Panel();
+            this.lblROutSet1 = new System.Windows.Forms.Label();
+            this.txtROutSet1 = new System.Windows.Forms.TextBox();
+            this.lblROutReset1 = new System.Windows.Forms.Label();
+            this.txtROutReset1 = new System.Windows.Forms.TextBox();
+            this.lblROutSetU1 = new System.Windows.Forms.Label();
+            this.lblROutResetU1 = new System.Windows.Forms.Label();
+            this.lblBatchFunc1 = new System.Windows.Forms.Label();
+            this.panRly1ResetAction = new System.Windows.Forms.Panel();
+            this.label41 = new System.Windows.Forms.Label();
+            this.cboROutResetAction1 = new System.Windows.Forms.ComboBox();
+            this.panPumpAltTime1 = new System.Windows.Forms.Panel();
+            this.txtROutAltTime1 = new System.Windows.Forms.TextBox();
+            this.lblROutAltTime1 = new System.Windows.Forms.Label();
+            this.lblROutAltTimeSec1 = new System.Windows.Forms.Label();
+            this.lblPumpFunc1 = new System.Windows.Forms.Label();
+            this.txtROutMessage1 = new System.Windows.Forms.TextBox();
+            this.lblROutMessage1 = new System.Windows.Forms.Label();
+            this.chkROutMessage1 = new System.Windows.Forms.CheckBox();
+            this.cboROutFunction1 = new System.Windows.Forms.ComboBox();
+            this.cboROutType1 = new System.Windows.Forms.ComboBox();
+            this.lblROutType1 = new System.Windows.Forms.Label();
+            this.cboROutAlarm1 = new System.Windows.Forms.ComboBox();
+            this.label175 = new System.Windows.Forms.Label();
+            this.txtBatchWarnning1 = new System.Windows.Forms.TextBox();
+            this.label176 = new System.Windows.Forms.Label();
+            this.picPOutTStart2 = new System.Windows.Forms.PictureBox();
+            this.picPOutTStart1 = new System.Windows.Forms.PictureBox();
+            this.pan420mAScreen = new System.Windows.Forms.Panel();
+            this.panmALimits = new System.Windows.Forms.Panel();
+            this.label92 = new System.Windows.Forms.Label();
+            this.label91 = new System.Windows.Forms.Label();
+            this.label90 = new System.Windows.Forms.Label();
+            this.label87 = new System.Windows.Forms.Label();
+            this.label86 = new System.Windows.Forms.Label();
+            this.lblmAOverrange = new System.Windows.Forms.Label();
+            this.cbomAOverrange = new System.Windows.Forms.ComboBox();
+            this.lblmAUnderrange = new System.Windows.Forms.Label();
+            this.cbomAUnderrange = new System.Windows.Forms.ComboBox();
+            this.label89 = new System.Windows.Forms.Label();
+            this.lblmASource = new System.Windows.Forms.Label();
+            this.label52 = new System.Windows.Forms.Label();
+            this.panmAOut = new System.Windows.Forms.Panel();
+            this.lblmAOutDispU2 = new System.Windows.Forms.Label();
+            this.lblmAOutDispU1 = new System.Windows.Forms.Label();
+            this.lblmAOutOutput2mA = new System.Windows.Forms.Label();
+            this.lblmAOutOutput1mA = new System.Windows.Forms.Label();
+            this.txtmAOutOutput2 = new System.Windows.Forms.TextBox();
+            this.lblmAOutOutput2 = new System.Windows.Forms.Label();
+            this.txtmAOutDisp2 = new System.Windows.Forms.TextBox();
+            this.lblmAOutDisp2 = new System.Windows.Forms.Label();
+            this.txtmAOutOutput1 = new System.Windows.Forms.TextBox();
+            this.lblmAOutOutput1 = new System.Windows.Forms.Label();
+            this.txtmAOutDisp1 = new System.Windows.Forms.TextBox();
+            this.lblmAOutDisp1 = new System.Windows.Forms.Label();
+            this.cbomAOutSource = new System.Windows.Forms.ComboBox();
+            this.label116 = new System.Windows.Forms.Label();
+            this.label117 = new System.Windows.Forms.Label();
+            this.picLogErase = new System.Windows.Forms.PictureBox();
+            this.panSetTime = new System.Windows.Forms.Panel();
+            this.dtpMeterTime = new System.Windows.Forms.DateTimePicker();
+            this.picSetMeterTime = new System.Windows.Forms.PictureBox();
+            this.picGetPCTime = new System.Windows.Forms.PictureBox();
+            this.lblSetTime = new System.Windows.Forms.Label();
+            this.dtpMeterDate = new System.Windows.Forms.DateTimePicker();
+            this.label115 = new System.Windows.Forms.Label();
+            this.label114 = new System.Windows.Forms.Label();
+            this.label112 = new System.Windows.Forms.Label();
+            this.picLogDownload = new System.Windows.Forms.PictureBox();
+            this.panLogTimeSetup = new System.Windows.Forms.Panel();
+            this.panLogSchedule = new System.Windows.Forms.Panel();
+            this.butSLClose = new System.Windows.Forms.Button();
+            this.chkSLDaily = new System.Windows.Forms.CheckBox();
+            this.chkSLHourly = new System.Windows.Forms.CheckBox();
+            this.label218 = new System.Windows.Forms.Label();
+            this.panEventLog = new System.Windows.Forms.Panel();
+            this.chkELRelay2 = new System.Windows.Forms.CheckBox();
+            this.chkELRelay1 = new System.Windows.Forms.CheckBox();
+            this.chkELOC2 = new System.Windows.Forms.CheckBox();
+            this.chkELOC1 = new System.Windows.Forms.CheckBox();
+            this.chkELHoldUnhold = new System.Windows.Forms.CheckBox();
+            this.butELClose = new System.Windows.Forms.Button();
+            this.chkELGTotReset = new System.Windows.Forms.CheckBox();
+            this.chkELTotReset = new System.Windows.Forms.CheckBox();
+            this.label217 = new System.Windows.Forms.Label();
+            this.picSchedule = new System.Windows.Forms.PictureBox();
+            this.picEventLog = new System.Windows.Forms.PictureBox();
+            this.radLogStopFull = new System.Windows.Forms.RadioButton();
+            this.radLogContinuous = new System.Windows.Forms.RadioButton();
+            this.chkTimeInterval = new System.Windows.Forms.CheckBox();
+            this.label216 = new System.Windows.Forms.Label();
+            this.dtpLogInterval = new System.Windows.Forms.DateTimePicker();
+            this.lblLogTimeIntervalHHMM = new System.Windows.Forms.Label();
+            this.label111 = new System.Windows.Forms.Label();
+            this.panAdvanceScreen = new System.Windows.Forms.Panel();
+            this.panFuncKey = new System.Windows.Forms.Panel();
+            this.cboDigInput = new System.Windows.Forms.ComboBox();
+            this.label118 = new System.Windows.Forms.Label();
+            this.cboFkey3 = new System.Windows.Forms.ComboBox();
+            this.label119 = new System.Windows.Forms.Label();
+            this.cboFkey2 = new System.Windows.Forms.ComboBox();
+            this.label110 = new System.Windows.Forms.Label();
+            this.cboFkey1 = new System.Windows.Forms.ComboBox();
+            this.label123 = new System.Windows.Forms.Label();
+            this.label125 = new System.Windows.Forms.Label();
+            this.lblAdvSource = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.panCutoff = new System.Windows.Forms.Panel();
+            this.panBypass = new System.Windows.Forms.Panel();
+            this.txtBypass = new System.Windows.Forms.TextBox();
+            this.label88 = new System.Windows.Forms.Label();
+            this.label84 = new System.Windows.Forms.Label();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.radCutoffDis = new System.Windows.Forms.RadioButton();
+            this.radCutoffEnb = new System.Windows.Forms.RadioButton();
+            this.label85 = new System.Windows.Forms.Label();
+            this.cboFilter = new System.Windows.Forms.ComboBox();
+            this.label83 = new System.Windows.Forms.Label();
+            this.lblCutoffU = new System.Windows.Forms.Label();
+            this.txtCutoff = new System.Windows.Forms.TextBox();
+            this.label135 = new System.Windows.Forms.Label();
+            this.panTotalReset = new System.Windows.Forms.Panel();
+            this.panTResetTOD = new System.Windows.Forms.Panel();
+            this.butSetTResetTOD = new System.Windows.Forms.Button();
+            this.label219 = new System.Windows.Forms.Label();
+            this.panGTResetTOD = new System.Windows.Forms.Panel();
+            this.butSetGTResetTOD = new System.Windows.Forms.Button();
+            this.label220 = new System.Windows.Forms.Label();
+            this.radNonResetGT = new System.Windows.Forms.RadioButton();
+            this.chkTotalResetEnb = new System.Windows.Forms.CheckBox();
+            this.picTTOD = new System.Windows.Forms.PictureBox();
+            this.picGTTOD = new System.Windows.Forms.PictureBox();
+            this.picInitGTotalSet = new System.Windows.Forms.PictureBox();
+            this.picInitTotalSet = new System.Windows.Forms.PictureBox();
+            this.chkInitGTotalEnable = new System.Windows.Forms.CheckBox();
+            this.panGTResetEnable = new System.Windows.Forms.Panel();
+            this.radGTotalResetEnb = new System.Windows.Forms.RadioButton();
+            this.radGTotalResetDis = new System.Windows.Forms.RadioButton();
+            this.cboTotalLimit = new System.Windows.Forms.ComboBox();
+            this.txtInitialGTotal = new System.Windows.Forms.TextBox();
+            this.label96 = new System.Windows.Forms.Label();
+            this.label97 = new System.Windows.Forms.Label();
+            this.label100 = new System.Windows.Forms.Label();
+            this.cboGTotalLimit = new System.Windows.Forms.ComboBox();
+            this.chkInitTotalEnable = new System.Windows.Forms.CheckBox();
+            this.txtInitialTotal = new System.Windows.Forms.TextBox();
+            this.label95 = new System.Windows.Forms.Label();
+            this.label94 = new System.Windows.Forms.Label();
+            this.label93 = new System.Windows.Forms.Label();
+            this.label134 = new System.Windows.Forms.Label();
+            this.label152 = new System.Windows.Forms.Label();
+            this.panPassword = new System.Windows.Forms.Panel();
+            this.panTotalPW = new System.Windows.Forms.Panel();
+            this.picPWGTotal = new System.Windows.Forms.PictureBox();
+            this.label102 = new System.Windows.Forms.Label();
+            this.picPWTotal = new System.Windows.Forms.PictureBox();
+            this.label101 = new System.Windows.Forms.Label();
+            this.lblGTotalPWAD = new System.Windows.Forms.Label();
+            this.lblTotalPWAD = new System.Windows.Forms.Label();
+            this.lblMainPWAD = new System.Windows.Forms.Label();
+            this.picPWMain = new System.Windows.Forms.PictureBox();
+            this.label103 = new System.Windows.Forms.Label();
+            this.label104 = new System.Windows.Forms.Label();
+            this.panSystemScreen = new System.Windows.Forms.Panel();
+            this.panSafeTBut = new System.Windows.Forms.Panel();
+            this.label221 = new System.Windows.Forms.Label();
+            this.chkSafeTouch2 = new System.Windows.Forms.CheckBox();
+            this.panFactoryUseOnly = new System.Windows.Forms.Panel();
+            this.panPowerOption = new System.Windows.Forms.Panel();
+            this.chkLoopBat = new System.Windows.Forms.CheckBox();
+            this.chkLoopPwr = new System.Windows.Forms.CheckBox();
+            this.chkDCPwr = new System.Windows.Forms.CheckBox();
+            this.chkBatPwr = new System.Windows.Forms.CheckBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.chkMMod = new System.Windows.Forms.CheckBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.butSaveModel = new System.Windows.Forms.Button();
+            this.chkMHART = new System.Windows.Forms.CheckBox();
+            this.butCancelModel = new System.Windows.Forms.Button();
+            this.lblSFT = new System.Windows.Forms.Label();
+            this.chkMPL = new System.Windows.Forms.CheckBox();
+            this.panBattery = new System.Windows.Forms.Panel();
+            this.panel14 = new System.Windows.Forms.Panel();
+            this.radRS485Disable = new System.Windows.Forms.RadioButton();
+            this.radRS485Always = new System.Windows.Forms.RadioButton();
+            this.radRS485Interval = new System.Windows.Forms.RadioButton();
+            this.dtpRS485Interval = new System.Windows.Forms.DateTimePicker();
+            this.label215 = new System.Windows.Forms.Label();
+            this.chkSensorPwr = new System.Windows.Forms.CheckBox();
+            this.label224 = new System.Windows.Forms.Label();
+            this.label124 = new System.Windows.Forms.Label();
+            this.chkSafeTouch = new System.Windows.Forms.CheckBox();
+            this.chkBatInd = new System.Windows.Forms.CheckBox();
+            this.label162 = new System.Windows.Forms.Label();
+            this.panFactUseOnly = new System.Windows.Forms.Panel();
+            this.picFactUseOnly = new System.Windows.Forms.PictureBox();
+            this.label121 = new System.Windows.Forms.Label();
+            this.lblSysSource = new System.Windows.Forms.Label();
+            this.label56 = new System.Windows.Forms.Label();
+            this.panFWVer = new System.Windows.Forms.Panel();
+            this.txtSystemTag = new System.Windows.Forms.TextBox();
+            this.label211 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtFWVersion = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtSFTNumber = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.panFactDefs = new System.Windows.Forms.Panel();
+            this.picFactDefs = new System.Windows.Forms.PictureBox();
+            this.label171 = new System.Windows.Forms.Label();
+            this.panSerialSettings = new System.Windows.Forms.Panel();
+            this.txtModbusTag = new System.Windows.Forms.TextBox();
+            this.label255 = new System.Windows.Forms.Label();
+            this.cboSlaveID = new System.Windows.Forms.ComboBox();
+            this.label149 = new System.Windows.Forms.Label();
+            this.cboParity = new System.Windows.Forms.ComboBox();
+            this.label166 = new System.Windows.Forms.Label();
+            this.label150 = new System.Windows.Forms.Label();
+            this.txtXmitDelay = new System.Windows.Forms.TextBox();
+            this.label153 = new System.Windows.Forms.Label();
+            this.label155 = new System.Windows.Forms.Label();
+            this.cboBaudRate = new System.Windows.Forms.ComboBox();
+            this.label156 = new System.Windows.Forms.Label();
+            this.label164 = new System.Windows.Forms.Label();
+            this.LoadFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.SaveFileDialog = new System.Windows.Forms.SaveFileDialog();
+            this.tmrMonitorPoll = new System.Windows.Forms.Timer(this.components);
+            this.button1 = new System.Windows.Forms.Button();
+            this.printDialog = new System.Windows.Forms.PrintDialog();
+            this.picImage3 = new System.Windows.Forms.PictureBox();
+            this.picImage7 = new System.Windows.Forms.PictureBox();
+            this.picImage6 = new System.Windows.Forms.PictureBox();
+            this.picImage4 = new System.Windows.Forms.PictureBox();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.ttpConfig = new System.Windows.Forms.ToolTip(this.components);
+            this.butForceDefalts = new System.Windows.Forms.Button();
+            this.picTest = new System.Windows.Forms.PictureBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.label191 = new System.Windows.Forms.Label();
+            this.label192 = new System.Windows.Forms.Label();
+            this.label193 = new System.Windows.Forms.Label();
+            this.button4 = new System.Windows.Forms.Button();
+            this.label194 = new System.Windows.Forms.Label();
+            this.label195 = new System.Windows.Forms.Label();
+            this.label196 = new System.Windows.Forms.Label();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.label197 = new System.Windows.Forms.Label();
+            this.label198 = new System.Windows.Forms.Label();
+            this.label199 = new System.Windows.Forms.Label();
+            this.label200 = new System.Windows.Forms.Label();
+            this.label201 = new System.Windows.Forms.Label();
+            this.label202 = new System.Windows.Forms.Label();
+            this.label203 = new System.Windows.Forms.Label();
+            this.picSendLR = new System.Windows.Forms.PictureBox();
+            this.picReadLR = new System.Windows.Forms.PictureBox();
+            this.pDoc = new System.Drawing.Printing.PrintDocument();
+            this.panTabs.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picSystemOn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picAdvanceOn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picRelayOn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic420mAOn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picPulseOutOn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picDisplayOn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picKFactOn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picMSOn)).BeginInit();
+            this.panHeader.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picAbout)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picImage1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picRead)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picDisconnect)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLoad)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picApply)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picPrint)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picSave)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picConnection)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picImage5)).BeginInit();
+            this.panIntroInfo.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picReadMeter)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picEdit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picImage2)).BeginInit();
+            this.panMainScreen.SuspendLayout();
+            this.panManualCtrl.SuspendLayout();
+            this.panel13.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.panMainReset.SuspendLayout();
+            this.panTotalResetBut.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picResetGTotal)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picResetTotal)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picResetMin)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picResetMax)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picManCtrl)).BeginInit();
+            this.panPCLogSetup.SuspendLayout();
+            this.panPCLogFields.SuspendLayout();
+            this.panMeterTime.SuspendLayout();
+            this.panMeterValues.SuspendLayout();
+            this.panTopFeet.SuspendLayout();
+            this.panBarGraph.SuspendLayout();
+            this.panBGMax.SuspendLayout();
+            this.panRelayInfo.SuspendLayout();
+            this.panel12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picClearR1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picRelayInfo)).BeginInit();
+            this.panReadings.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picMainReset)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picMainEdit)).BeginInit();
+            this.panReadingLabelEdit.SuspendLayout();
+            this.panMainLogState.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picSetup)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picClockStat)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picMeter)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picPwrStat)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picPulseStat)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLogStat)).BeginInit();
+            this.panKFactScreen.SuspendLayout();
+            this.panKFact.SuspendLayout();
+            this.panScale4.SuspendLayout();
+            this.panPV2Grid.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picImport2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picExport2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPV2Scale)).BeginInit();
+            this.panPV2RHT.SuspendLayout();
+            this.panPV2UnitName.SuspendLayout();
+            this.panPV2ScalePoints.SuspendLayout();
+            this.panScale3.SuspendLayout();
+            this.panUnitName.SuspendLayout();
+            this.panScaleExpo.SuspendLayout();
+            this.panScalePoints.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvScaleData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picExport)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picImport)).BeginInit();
+            this.panInput.SuspendLayout();
+            this.panInputTotal.SuspendLayout();
+            this.panGateSettings.SuspendLayout();
+            this.panDualScale.SuspendLayout();
+            this.panDisplayScreen.SuspendLayout();
+            this.panTagUnitTime.SuspendLayout();
+            this.panDispPV2.SuspendLayout();
+            this.panBacklight.SuspendLayout();
+            this.panLCDSleep.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picBacklight)).BeginInit();
+            this.panDispBG.SuspendLayout();
+            this.panDispGrandTotal.SuspendLayout();
+            this.panDispTotal.SuspendLayout();
+            this.panDispUpper.SuspendLayout();
+            this.panDispLower.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.panDispRate.SuspendLayout();
+            this.panPulseOutScreen.SuspendLayout();
+            this.panPOut2.SuspendLayout();
+            this.panOC2Timer.SuspendLayout();
+            this.panOC2OffTimer.SuspendLayout();
+            this.panOC2OnTimer.SuspendLayout();
+            this.panOC2Manual.SuspendLayout();
+            this.panOC2Interval.SuspendLayout();
+            this.panOC2Clock.SuspendLayout();
+            this.panPOut2ResetAction.SuspendLayout();
+            this.panOC2CountFactor.SuspendLayout();
+            this.panOC2AlarmFlags.SuspendLayout();
+            this.panOC2Delay.SuspendLayout();
+            this.panOC2Alarm.SuspendLayout();
+            this.panPOut1.SuspendLayout();
+            this.panOC1Timer.SuspendLayout();
+            this.panOC1OffTimer.SuspendLayout();
+            this.panOC1OnTimer.SuspendLayout();
+            this.panOC1Delay.SuspendLayout();
+            this.panOC1Alarm.SuspendLayout();
+            this.panOC1Manual.SuspendLayout();
+            this.panOC1Interval.SuspendLayout();
+            this.panOC1Clock.SuspendLayout();
+            this.panPOut1ResetAction.SuspendLayout();
+            this.panOC1CountFactor.SuspendLayout();
+            this.panOC1AlarmFlags.SuspendLayout();
+            this.panRelayOutScreen.SuspendLayout();
+            this.panRelayOut2.SuspendLayout();
+            this.panRly2Manual.SuspendLayout();
+            this.panRly2Interval.SuspendLayout();
+            this.panRly2Clock.SuspendLayout();
+            this.panBatchCount2.SuspendLayout();
+            this.panRly2Sample.SuspendLayout();
+            this.panRly2Batch.SuspendLayout();
+            this.panRly2PumpCtrl.SuspendLayout();
+            this.panRly2AlarmFlags.SuspendLayout();
+            this.panRly2Delay.SuspendLayout();
+            this.panRly2Alarm.SuspendLayout();
+            this.panRly2Timer.SuspendLayout();
+            this.panRly2ResetAction.SuspendLayout();
+            this.panRelayOut1.SuspendLayout();
+            this.panRly1Clock.SuspendLayout();
+            this.panRly1Manual.SuspendLayout();
+            this.panRly1Batch.SuspendLayout();
+            this.panRly1Sample.SuspendLayout();
+            this.panRly1AlarmFlags.SuspendLayout();
+            this.panRly1Delay.SuspendLayout();
+            this.panRly1Interval.SuspendLayout();
+            this.panBatchCount1.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.panRly1Timer.SuspendLayout();
+            this.panRly1PumpCtrl.SuspendLayout();
+            this.panRly1Alarm.SuspendLayout();
+            this.panRly1ResetAction.SuspendLayout();
+            this.panPumpAltTime1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picPOutTStart2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picPOutTStart1)).BeginInit();
+            this.pan420mAScreen.SuspendLayout();
+            this.panmALimits.SuspendLayout();
+            this.panmAOut.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picLogErase)).BeginInit();
+            this.panSetTime.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picSetMeterTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picGetPCTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLogDownload)).BeginInit();
+            this.panLogTimeSetup.SuspendLayout();
+            this.panLogSchedule.SuspendLayout();
+            this.panEventLog.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picSchedule)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picEventLog)).BeginInit();
+            this.panAdvanceScreen.SuspendLayout();
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+            this.InitializeComponentPart6();
+            this.InitializeComponentPart7();
+            this.InitializeComponentPart8();
+            this.InitializeComponentPart9();
+            this.InitializeComponentPart10();
         }
-
-        #region Windows Form Designer generated code
-
-
-
-        #endregion
-
-        private void picClearR1_Click(object sender, System.EventArgs e)
-        {
-            if (ClearR1Flag)
-            {
-                return;
-            }
-            ClearR1Flag = true;
-            picClearR1.Image = global::MeterView_XL.Properties.Resources.ClearRelayClick;
-            ShowStatus.show_status("RelayInfoReset", "Are you sure you want to clear the relays information?", "Reset relay information", "Cancel/OK");
-        }
-        private void picClearR1_MouseEnter(object sender, System.EventArgs e)
-        {
-            if (ClearR1Flag)
-            {
-                return;
-            }
-            picClearR1.Image = global::MeterView_XL.Properties.Resources.ClearRelayHover;
-        }
-        private void picClearR1_MouseLeave(object sender, System.EventArgs e)
-        {
-            if (ClearR1Flag)
-            {
-                return;
-            }
-            picClearR1.Image = global::MeterView_XL.Properties.Resources.ClearRelayImage;
-        }
-        public void finish_relay_info_reset(bool resetFlag)
-        {
-            if (resetFlag)
-            {
-                if (MainPWSet)
-                {
-                    PW_queue(HID_CMD_LIST.HCL_RESET_RELAY_INFO);
-                    ShowStatus.show_status("TryMainPassW", "Enter main password", "Password", "No/Yes");
-                }
-                else
-                {
-                    cmd_queue(HID_CMD_LIST.HCL_RESET_RELAY_INFO);
-                }
-            }
-            else
-            {
-                if (ClearR1Flag)
-                {
-                    clear_R1_flag();
-                }
-            }
-        }
-        private void picRelayInfo_Click(object sender, System.EventArgs e)
-        {
-            panRelayInfo.Top = (int)(120 * HeightFactor);
-            panRelayInfo.Left = (int)(375 * WidthFactor);
-            panRelayInfo.Enabled = true;
-            panRelayInfo.Visible = true;
-            panRelayInfo.BringToFront();
-            picRelayInfo.Image = global::MeterView_XL.Properties.Resources.RelayInfoClick;
-            panRelayInfo.Visible = true;
-        }
-        private void picRelayInfo_MouseEnter(object sender, System.EventArgs e)
-        {
-            picRelayInfo.Image = global::MeterView_XL.Properties.Resources.RelayInfoHover;
-        }
-        private void picRelayInfo_MouseLeave(object sender, System.EventArgs e)
-        {
-            picRelayInfo.Image = global::MeterView_XL.Properties.Resources.RelayInfoImage;
-        }
-        private void butCancelEdit_Click(object sender, System.EventArgs e)
-        {
-            panReadingLabelEdit.Visible = false;
-            panReadingLabelEdit.Enabled = false;
-            for (int k = 0; k < MainReadingListSize; k++)
-            {
-                // Reset label contents
-                LabelEditField[k].Text = LastUseData.LastData.ReadingLabels[k];
-            }
-        }
-        private void picMainReset_Click(object sender, System.EventArgs e)
-        {
-            picMainReset.Image = global::MeterView_XL.Properties.Resources.ResetClick;
-            panMainReset.Top = (int)(120 * HeightFactor);
-            panMainReset.Left = (int)(375 * WidthFactor);
-            panMainReset.Visible = true;
-            panMainReset.Enabled = true;
-            panMainReset.BringToFront();
-        }
-        private void picMainReset_MouseEnter(object sender, System.EventArgs e)
-        {
-            picMainReset.Image = global::MeterView_XL.Properties.Resources.ResetHover;
-        }
-        private void picMainReset_MouseLeave(object sender, System.EventArgs e)
-        {
-            if (MainResetClick)
-            {
-                return;
-            }
-            picMainReset.Image = global::MeterView_XL.Properties.Resources.ResetImage;
-        }
-        private void cboTopTT2_SelectionChangeCommitted(object sender, System.EventArgs e)
-        {
-            ScrnSup.CF_UnitsDisplaySec = (byte)(cboTopTT2.SelectedIndex + 2);
-        }
-        private void radTotalEnable_Click(object sender, System.EventArgs e)
-        {
-            radTotalEnable.Checked = true;
-            radTotalDisable.Checked = false;
-            ScrnSup.CF_TotalEnable = true;
-            if (radDualScaleEnable.Checked)
-            {
-                radDualScaleDisable.PerformClick();
-            }
-            panDualScale.Enabled = false;
-            customize_total();
-            rate_PV_select();
-            fix_custom_fact_label();
-        }
-        private void radTotalDisable_Click(object sender, System.EventArgs e)
-        {
-            radTotalEnable.Checked = false;
-            radTotalDisable.Checked = true;
-            ScrnSup.CF_TotalEnable = false;
-            panDualScale.Enabled = true;
-            customize_total();
-            rate_PV_select();
-            fix_unit_family();
-            fix_custom_fact_label();
-        }
-        private void radDualScaleEnable_Click(object sender, System.EventArgs e)
-        {
-            radDualScaleEnable.Checked = true;
-            radDualScaleDisable.Checked = false;
-            ScrnSup.CF_DualScaleEnable = true;
-            customize_PV2();
-
-            rate_PV_select();
-        }
-        private void radDualScaleDisable_Click(object sender, System.EventArgs e)
-        {
-            radDualScaleEnable.Checked = false;
-            radDualScaleDisable.Checked = true;
-            ScrnSup.CF_DualScaleEnable = false;
-            customize_PV2();
-            rate_PV_select();
-        }
-        private void picPOutTStart1_Click(object sender, System.EventArgs e)
-        {
-        }
-        private void picPOutTStart2_Click(object sender, System.EventArgs e)
-        {
-        }
-        private void picReadMeter_Click(object sender, System.EventArgs e)
-        {
-            if (!CommServ.MeterConnected)
-            {
-                ShowStatus.show_status("Meter is not connected", "Error", 15);
-                return;
-            }
-            ReadMeterFlag = true;
-            picReadMeter.Image = global::MeterView_XL.Properties.Resources.ReadMeterClick;
-            turn_on_InputScreen();
-            cmd_queue(HID_CMD_LIST.HCL_GET_CONFIG);
-            ShowStatus.show_status("Reading meter configuration, please wait", "Reading Meter", 0);
-        }
-        private void picReadMeter_MouseEnter(object sender, System.EventArgs e)
-        {
-            picReadMeter.Image = global::MeterView_XL.Properties.Resources.ReadMeterHover;
-        }
-        private void picReadMeter_MouseLeave(object sender, System.EventArgs e)
-        {
-            if (ReadMeterFlag)
-            {
-                return;
-            }
-            picReadMeter.Image = global::MeterView_XL.Properties.Resources.ReadMeterImage;
-        }
-        private void picMainEdit_Click(object sender, System.EventArgs e)
-        {
-            picMainEdit.Image = global::MeterView_XL.Properties.Resources.EditClick;
-            panReadingLabelEdit.BringToFront();
-            panReadingLabelEdit.Top = (int)(125 * HeightFactor);
-            panReadingLabelEdit.Left = (int)(337 * WidthFactor);
-            panReadingLabelEdit.Visible = true;
-            panReadingLabelEdit.Enabled = true;
-            panReadingLabelEdit.BringToFront();
-        }
-        private void picMainEdit_MouseEnter(object sender, System.EventArgs e)
-        {
-            picMainEdit.Image = global::MeterView_XL.Properties.Resources.EditHover;
-        }
-        private void picMainEdit_MouseLeave(object sender, System.EventArgs e)
-        {
-            picMainEdit.Image = global::MeterView_XL.Properties.Resources.EditImage;
-        }
-        private void picSetup_Click(object sender, System.EventArgs e)
-        {
-            picSetup.Image = global::MeterView_XL.Properties.Resources.SetupNorm;
-            if (ScrnSup.ID_SFT == 133)
-            {
-                chkLogRate.Text = "Rate";
-                chkLogTotal.Text = "Total";
-                chkLogGTotal.Text = "grand total";
-            }
-            else
-            {
-                if (ScrnSup.CF_TotalEnable)
-                {
-                    chkLogRate.Text = "Rate";
-                    chkLogTotal.Text = "Total";
-                    chkLogGTotal.Text = "grand total";
-                }
-                else
-                {
-                    chkLogRate.Text = "PV1";
-                    chkLogTotal.Text = "PV2";
-                    chkLogGTotal.Text = "PV1 percent";
-                }
-            }
-            panPCLogSetup.Visible = true;
-            panPCLogSetup.BringToFront();
-            panPCLogSetup.Top = (int)(125 * HeightFactor);
-            panPCLogSetup.Left = (int)(337 * WidthFactor);
-        }
-        private void picSetup_MouseEnter(object sender, System.EventArgs e)
-        {
-            picSetup.Image = global::MeterView_XL.Properties.Resources.SetupHover;
-        }
-        private void picSetup_MouseLeave(object sender, System.EventArgs e)
-        {
-            picSetup.Image = global::MeterView_XL.Properties.Resources.SetupNorm;
-        }
-        private void picFactUseOnly_Click(object sender, System.EventArgs e)
-        {
-            if (!CommServ.MeterConnected)
-            {
-                FacDefsClickFlag = false;
-                picFactDefs.Image = global::MeterView_XL.Properties.Resources.RedNorm;
-                ShowStatus.show_status("Meter is not connected", "Error", 15);
-                return;
-            }
-            FacDefsClickFlag = true;
-            ShowStatus.show_status("TryFactUsePassW", "Enter factory use password", "Factory use password", "Cancel/OK");
-        }
-        private void picFactUseOnly_MouseEnter(object sender, System.EventArgs e)
-        {
-            picFactUseOnly.Image = global::MeterView_XL.Properties.Resources.RedHover;
-        }
-        private void picFactUseOnly_MouseLeave(object sender, System.EventArgs e)
-        {
-            if (FactUseOnlyFlag)
-            {
-                return;
-            }
-            picFactUseOnly.Image = global::MeterView_XL.Properties.Resources.RedNorm;
-        }
-        public void finish_fact_use_only(bool factUseFlag)
-        {
-            if (factUseFlag)
-            {
-                factory_use_setup();
-                panFactoryUseOnly.Visible = true;
-                panFactoryUseOnly.BringToFront();
-            }
-            FactUseOnlyFlag = false;
-            picFactUseOnly.Image = global::MeterView_XL.Properties.Resources.RedNorm;
-        }
-        private void picGetPCTime_Click(object sender, System.EventArgs e)
-        {
-            dtpMeterDate.Value = System.DateTime.Now;
-            dtpMeterTime.Value = System.DateTime.Now;
-            lblSetTime.Text = "set time: " + dtpMeterDate.Value.ToString("MMMM dd, yyyy") + "    " + dtpMeterTime.Value.ToString("HH:mm:ss");
-            picGetPCTime.Image = global::MeterView_XL.Properties.Resources.ReadPCTimeClick;
-        }
-        private void picGetPCTime_MouseEnter(object sender, System.EventArgs e)
-        {
-            picGetPCTime.Image = global::MeterView_XL.Properties.Resources.ReadPCTimeHover;
-        }
-        private void picGetPCTime_MouseLeave(object sender, System.EventArgs e)
-        {
-            picGetPCTime.Image = global::MeterView_XL.Properties.Resources.ReadPCTimeNorm;
-        }
-        private void picSetMeterTime_Click(object sender, System.EventArgs e)
-        {
-            SetMeterTimeFlag = true;
-            picSetMeterTime.Image = global::MeterView_XL.Properties.Resources.SetMeterTimeClick;
-            string s = dtpMeterDate.Value.ToString("yyyy-MM-dd ") + dtpMeterTime.Value.ToString("HH:mm:ss");
-            DateTime dt = System.DateTime.Parse(s);
-            MainYear = (dt.Year - 2000);
-            DateTime dt2 = System.DateTime.Parse(s.Substring(0, 4) + "-01-01 00:00:00");
-            TimeSpan ts = dt - dt2;
-            MainSeconds = (uint)ts.TotalSeconds;
-            if (MainPWSet)
-            {
-                PW_queue(HID_CMD_LIST.HCL_SET_MTIME);
-                ShowStatus.show_status("TryMainPassW", "Enter main password", "Password", "No/Yes");
-            }
-            else
-            {
-                cmd_queue(HID_CMD_LIST.HCL_SET_MTIME);
-            }
-        }
-        private void picSetMeterTime_MouseEnter(object sender, System.EventArgs e)
-        {
-            picSetMeterTime.Image = global::MeterView_XL.Properties.Resources.SetMeterTimeHover;
-        }
-        private void picSetMeterTime_MouseLeave(object sender, System.EventArgs e)
-        {
-            if (SetMeterTimeFlag)
-            {
-                return;
-            }
-            picSetMeterTime.Image = global::MeterView_XL.Properties.Resources.SetMeterTimeNorm;
-        }
-        private void picPWMain_Click(object sender, System.EventArgs e)
-        {
-            if (PWChangeFlag)
-            {
-                return;
-            }
-            PWChangeFlag = true;
-            picPWMain.Image = global::MeterView_XL.Properties.Resources.ChangeClick;
-            ShowStatus.show_status("ChangeMainPassW", "Enter Password", "Change Main Password", "Cancel/OK");
-        }
-        private void picPWMain_MouseEnter(object sender, System.EventArgs e)
-        {
-            if (PWChangeFlag)
-            {
-                return;
-            }
-            picPWMain.Image = global::MeterView_XL.Properties.Resources.ChangeHover;
-        }
-        private void picPWMain_MouseLeave(object sender, System.EventArgs e)
-        {
-            if (PWChangeFlag)
-            {
-                return;
-            }
-            picPWMain.Image = global::MeterView_XL.Properties.Resources.ChangeImage;
-        }
-        private void picPWTotal_Click(object sender, System.EventArgs e)
-        {
-            if (PWChangeFlag)
-            {
-                return;
-            }
-            PWChangeFlag = true;
-            picPWTotal.Image = global::MeterView_XL.Properties.Resources.ChangeClick;
-            ShowStatus.show_status("ChangeTotalPassW", "Enter new password", "Change Total Password", "Cancel/OK");
-        }
-        private void picPWTotal_MouseEnter(object sender, System.EventArgs e)
-        {
-            if (PWChangeFlag)
-            {
-                return;
-            }
-            picPWTotal.Image = global::MeterView_XL.Properties.Resources.ChangeHover;
-        }
-        private void picPWTotal_MouseLeave(object sender, System.EventArgs e)
-        {
-            if (PWChangeFlag)
-            {
-                return;
-            }
-            picPWTotal.Image = global::MeterView_XL.Properties.Resources.ChangeImage;
-        }
-        private void picPWGTotal_Click(object sender, System.EventArgs e)
-        {
-            if (PWChangeFlag)
-            {
-                return;
-            }
-            PWChangeFlag = true;
-            picPWGTotal.Image = global::MeterView_XL.Properties.Resources.ChangeClick;
-            ShowStatus.show_status("ChangeGTotalPassW", "Enter new password", "Change Grand Total Password", "Cancel/OK");
-        }
-        private void picPWGTotal_MouseEnter(object sender, System.EventArgs e)
-        {
-            if (PWChangeFlag)
-            {
-                return;
-            }
-            picPWGTotal.Image = global::MeterView_XL.Properties.Resources.ChangeHover;
-        }
-        private void picPWGTotal_MouseLeave(object sender, System.EventArgs e)
-        {
-            if (PWChangeFlag)
-            {
-                return;
-            }
-            picPWGTotal.Image = global::MeterView_XL.Properties.Resources.ChangeImage;
-        }
-        public void txtLabelEditField_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            int tidx = (int)((TextBox)sender).Tag;
-            int ret = handle_text_entry(LabelEditField[tidx], e.KeyChar);
-            if (ret == 0)
-            {
-                e.Handled = true;
-            }
-            else if (ret < 0)
-            {
-                e.Handled = true;
-            }
-        }
-        private void txtLabelEditField_Leave(object sender, System.EventArgs e)
-        {
-            int tidx = (int)((TextBox)sender).Tag;
-            handle_text_entry(LabelEditField[tidx], '\r');
-        }
-        private void MModels_Click(object sender, System.EventArgs e)
-        {
-            int midx = (int)((CheckBox)sender).Tag;
-            for (int k = 0; k < ModelCount; k++)
-            {
-                MModels[k].Checked = false;
-            }
-            MModels[midx].Checked = true;
-            ModelSel = midx;
-        }
-
     }
 }
