@@ -156,26 +156,27 @@ namespace MeterView_XL
                 tempString = get_scale_line("Points", stream);
                 if (tempString != "")
                 {
-                    // Points must not exceed 32, the length of Input and Display. Parse failures
-                    // throw FormatException, which is not caught here and reaches the caller.
+                    // A count outside 2..32, the points list's range and the length of Input and
+                    // Display, is a format error, and so is a count or value that does not parse.
                     Points = int.Parse(tempString);
 
                     tempString = get_scale_line("Pt", stream);
                     if (tempString != "")
                     {
-                        for (i = 0; i < Points; i++)
+                        for (i = 0; i < Points && i < Input.Length; i++)
                         {
-                            // Point rows are "label,input,display". A row without exactly three
-                            // fields stops the loop, leaving i below Points and the result a
-                            // format error. Rows read before it are already stored.
+                            // Point rows are "label,input,display". A missing row or one without
+                            // exactly three fields stops the loop, leaving i below Points and the
+                            // result a format error. Rows read before it are already stored.
                             tempString = stream.ReadLine();
+                            if (tempString == null) break;
                             temp = tempString.Split(',');
                             if (temp.Length != 3) break;
                             Input[i] = float.Parse(temp[1]);
                             Display[i] = float.Parse(temp[2]);
                         }
-                        // The file is accepted only if every row parsed.
-                        if (i == Points)
+                        // The file is accepted only if every row parsed and the count is at least 2.
+                        if (i == Points && Points >= 2)
                         {
                             passFail = false;
                         }
@@ -183,6 +184,10 @@ namespace MeterView_XL
                 }
             }
             catch (IOException e)
+            {
+                tempString = e.Message;
+            }
+            catch (FormatException e)
             {
                 tempString = e.Message;
             }

@@ -9,36 +9,53 @@ namespace MeterView_XL.Tests
 {
     public class SlipTests
     {
+        // The fourth clock and interval duration boxes are relay 2's, by Enter and on leaving alike.
         [Fact]
-        public void RelayTwoClockDurationReachesRelayTwoOnly()
+        public void RelayTwoDurationsReachRelayTwoOnly()
         {
             TestApp.Ui(f =>
             {
                 uint rly1 = f.ScrnSup.CF_Rly1DelayOffSec, rly2 = f.ScrnSup.CF_Rly2DelayOffSec;
-                TextBox box = f.txtClockDuration[3];
-                box.Text = (rly2 + 7).ToString();
-                TestApp.Call(f, "txtClockDuration_KeyPress", box, new KeyPressEventArgs('\r'));
-                Assert.Equal(rly2 + 7, f.ScrnSup.CF_Rly2DelayOffSec);
-                Assert.Equal(rly1, f.ScrnSup.CF_Rly1DelayOffSec);
-                f.ScrnSup.CF_Rly2DelayOffSec = rly2;
+                foreach (string name in new[] { "txtClockDuration", "txtIntervalDuration" })
+                    foreach (bool enter in new[] { true, false })
+                    {
+                        TextBox box = TestApp.Field<TextBox[]>(f, name)[3];
+                        box.Text = (rly2 + 7).ToString();
+                        if (enter)
+                            TestApp.Call(f, name + "_KeyPress", box, new KeyPressEventArgs('\r'));
+                        else
+                            TestApp.Call(f, name + "_Leave", box, EventArgs.Empty);
+                        Assert.Equal(rly2 + 7, f.ScrnSup.CF_Rly2DelayOffSec);
+                        Assert.Equal(rly1, f.ScrnSup.CF_Rly1DelayOffSec);
+                        f.ScrnSup.CF_Rly2DelayOffSec = rly2;
+                    }
             });
         }
 
+        // A totalizer's scale is refused by a process meter. A point count outside the points
+        // list's 2..32 or more than the file's rows, or an empty value, is a format error and
+        // not a crash.
         [Fact]
-        public void TotalizerScaleIsRefusedByAProcessMeter()
+        public void ScaleFileOfTheWrongMeterTypeOrPointCountIsRefused()
         {
-            string file = Path.Combine(Path.GetTempPath(), "mvxl-totalizer-scale.csv");
-            string answer = TestApp.Ui(f =>
+            string file = Path.Combine(Path.GetTempPath(), "mvxl-scale.csv");
+            string[] rows = Enumerable.Range(1, 33).Select(n => n + ",4,20\r\n").ToArray();
+            string[] answers = TestApp.Ui(f =>
             {
                 bool useTotalizer = f.UseTotalizer;
                 f.UseTotalizer = true;
                 f.GPFileIO.write_scale_data(file, "", "", 2, "", "", "", true);
                 f.UseTotalizer = false;
-                string result = f.GPFileIO.read_scale_data(file, true);
+                var result = new System.Collections.Generic.List<string> { f.GPFileIO.read_scale_data(file, true) };
+                foreach (string[] countAndRows in new[] { new[] { "33", string.Concat(rows) }, new[] { "3", rows[0] + rows[1] }, new[] { "0", "" }, new[] { "2", "1,4,\r\n" + rows[1] } })
+                {
+                    File.WriteAllText(file, "MeterView XL,Process Scale Data\r\nPoints count," + countAndRows[0] + "\r\nPt,input,display\r\n" + countAndRows[1]);
+                    result.Add(f.GPFileIO.read_scale_data(file, true));
+                }
                 f.UseTotalizer = useTotalizer;
-                return result;
+                return result.ToArray();
             });
-            Assert.Equal("Wrong meter type, this scale is for a totalizer", answer);
+            Assert.Equal(new[] { "Wrong meter type, this scale is for a totalizer" }.Concat(Enumerable.Repeat("Bad scale file format", 4)), answers);
         }
 
         // Cancel to "read the meter?" reuses the last-used file: its values must reach the tabs.
